@@ -1,0 +1,66 @@
+using UnityEngine;
+
+[System.Serializable]
+public class EnemyRocketTrackerScript : MonoBehaviour
+{
+	public GameObject SecondaryPointer;
+	public GameObject Letalo;
+	public GameObject EnemyWhiteTruck;
+	public Transform explosion;
+	public Transform explosion1;
+	public Transform explosion2;
+	public Transform explosion3;
+	public Transform explosion4;
+	public Transform explosion5;
+	public int ExplosionNr;
+	public int Aiming = 3;
+	public GameObject RocketTrackerCrosshair;
+	public int OnlyOnce;
+	public float SpeedUpgrade = 1;
+	
+	public virtual void Reset()
+	{
+		Aiming = 3;
+	}
+	
+	public virtual void RocketAim()
+	{
+		Aiming = 1;
+		Vector3 pointer = SecondaryPointer.transform.position;
+		Vector3 letalo = Letalo.transform.position;
+		float pointerX = letalo.x + 10;
+		float pointerY = letalo.y;
+		float tempX = ((letalo.y - pointer.y) * (pointerX - letalo.x) - pointerY * (pointer.x - letalo.x)) / (letalo.x - pointer.x);
+		if (!(tempX > (letalo.y - 6))) {
+			tempX = letalo.y - 6;
+		}
+		if (!(tempX < (letalo.y + 6))) {
+			tempX = letalo.y + 6;
+		}
+		float tempppp = tempX;
+		Vector3 tempppp1 = transform.position;
+		tempppp1.y = tempppp;
+		transform.position = tempppp1;
+		float tempppp2 = letalo.x + 10;
+		Vector3 tempppp3 = transform.position;
+		tempppp3.x = tempppp2;
+		transform.position = tempppp3;
+	}
+	
+	public virtual void Upgrade()
+	{
+		ExplosionNr++;
+	}
+	
+	public virtual void RestartUpgrade()
+	{
+		ExplosionNr = 0;
+		SpeedUpgrade = 1;
+	}
+	
+	public float RocketRadarLevel;
+	public virtual void RocketTrackerLevelSet(object RocketTrackerLevel)
+	{
+		RocketRadarLevel = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(RocketTrackerLevel);
+	}
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class TankGarageHealthIndicatorScript : MonoBehaviour {
+	public TankGarageHealthIndicatorScript() {
+	}
+	
+	public GameObject TankGarage;
+	
+	public float TankGarageHealthStart;
+	
+	public float TankGarageHealth;
+	
+	public GameObject PlayerStats;
+	
+	public virtual void TankGarageWeapon1Hit(object tankGarageHealth) {
+		((Renderer)this.renderer).enabled = true;
+		TankGarageHealth = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(tankGarageHealth);
+		float num = (TankGarageHealth / TankGarageHealthStart) * 0.3f;
+		Vector3 vector = transform.localScale;
+		var local = vector.x = num;
+		transform.localScale = vector;
+	}
+	
+	public virtual void TankGarageHealthSet(object tankGarageHealthStart) {
+		TankGarageHealthStart = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(tankGarageHealthStart);
+	}
+	
+	public virtual void TankGarageDestroyed() {
+		((Renderer)this.renderer).enabled = false;
+		TankGarageHealth = TankGarageHealthStart;
+		((PlayerMoneyScript)PlayerStats.GetComponent(typeof(PlayerMoneyScript))).EnemyBuildingMoney();
+	}
+	
+	public virtual void TankGarageRestart() {
+		((Renderer)this.renderer).enabled = false;
+		TankGarageHealth = TankGarageHealthStart;
+	}
+
+
+
+	
+	public virtual void Main() {
+	}
+}
