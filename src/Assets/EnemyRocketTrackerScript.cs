@@ -47,6 +47,22 @@ public class EnemyRocketTrackerScript : MonoBehaviour
 		transform.position = tempppp3;
 	}
 	
+	public virtual void RocketExplosion(Vector3 position)
+	{
+		Transform blast = explosion;
+		if (ExplosionNr == 1) blast = explosion1;
+		if (ExplosionNr == 2) blast = explosion2;
+		if (ExplosionNr == 3) blast = explosion3;
+		if (ExplosionNr == 4) blast = explosion4;
+		if (ExplosionNr >= 5) blast = explosion5;
+		Instantiate(blast, position, Quaternion.identity);
+	}
+	
+	public virtual void TruckDestroyed()
+	{
+		Aiming = 0;
+	}
+	
 	public virtual void Upgrade()
 	{
 		ExplosionNr++;
