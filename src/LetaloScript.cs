@@ -542,7 +542,7 @@ public class LetaloScript : MonoBehaviour
                 ((EnemyTruckHealthIndicatorScript)EnemyTruckHealthIndicator.GetComponent (typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckDestroyed ();
                 Instantiate(explosion1, other.transform.position, Quaternion.identity);
                 ((GroundEnemy1Script)other.GetComponent (typeof(GroundEnemy1Script))).StopTheTruck ();
-                ((PlayerStatsScript)PlayerStats.GetComponent (typeof(PlayerStatsScript))).EnemyWhiteTruckBodyHit ();
+                ((PlayerStatsScript)PlayerStats.GetComponent (typeof(PlayerStatsScript))).EnemyTruckBodyHit ();
                 float NextY = SecondaryPointer.transform.position.y + 1;
                 SecondaryPointer.transform.position = new Vector3 (SecondaryPointer.transform.position.x, NextY, SecondaryPointer.transform.position.z);
                 float NextX = SecondaryPointer.transform.position.x - 3;

@@ -393,7 +393,7 @@ public class PlayerStatsScript : MonoBehaviour
 	
 	public virtual void EnemyWhiteTruckBodyHit()
 	{
-		health -= EnemyWhiteTruckDamage * (EnemyWhiteTruckDamage / 2);
+		health -= EnemyWhiteTruckBodyDamage * (EnemyWhiteTruckBodyDamage / 2);
 		if (health <= 0)
 		{
 			ShotDown();

@@ -15,7 +15,7 @@ public class CrosshairTrackerScript : MonoBehaviour
 		Vector3 LetaloPosition;
 		LetaloPosition = Letalo.transform.position;
 		
-		if (Kamera.transform.position.x<transform.position.x+5){
+		if (Kamera.transform.position.x>transform.position.x+5){
 			Destroy();
 		}
 		

@@ -56,16 +56,16 @@ public class EndGameSecondaryPointerScript : MonoBehaviour
 			LetaloPosition = Letalo.transform.position;
 		
 		
-				if (LetaloPosition.x < transform.position.x-0.8f && OnlyOnce == 0){
+				if (LetaloPosition.x > transform.position.x-0.8f && OnlyOnce == 0){
 					AutoPilot1();
 					OnlyOnce = 1;
 				}
-				if (LetaloPosition.x < transform.position.x-0.5f && OnlyOnce == 1 && OnlyOnce1 == 0){
+				if (LetaloPosition.x > transform.position.x-0.5f && OnlyOnce == 1 && OnlyOnce1 == 0){
 					AutoPilot2();
 					OnlyOnce1 = 1;
 				}
 			
-				if (LetaloPosition.x < transform.position.x-0.3f && OnlyOnce1 == 1 && OnlyOnce2 == 0){
+				if (LetaloPosition.x > transform.position.x-0.3f && OnlyOnce1 == 1 && OnlyOnce2 == 0){
 					((Animation) EndAnim.GetComponent(typeof(Animation))).Play("FADE_OUT");
 					((LetaloScript) Letalo.GetComponent(typeof(LetaloScript))).Finished();
 				

@@ -43,7 +43,7 @@ public class EnemyRocketScript : MonoBehaviour
 					explode = 1;
 				}
 			}
-			if (distance <= 1 || ((explode == 1 && OnlyOnce == 0))) {
+			if ((distance <= 1 || explode == 1) && OnlyOnce == 0) {
 				Vector3 position = transform.position;
 				((EnemyRocketTrackerScript) RocketTracker.GetComponent(typeof(EnemyRocketTrackerScript))).RocketExplosion(position);
 				RocketSmoke.particleEmitter.emit = false;

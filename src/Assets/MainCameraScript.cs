@@ -707,6 +707,8 @@ public void ReturnToStart () {
 		
 		primaryPointer.transform.position = PrimaryPointerPosition;
 		(primaryPointer.GetComponent(typeof(PrimaryPointer)) as PrimaryPointer).Start();
+		(PlayerStats.GetComponent(typeof(PlayerStatsScript)) as PlayerStatsScript).stopFuel();
+		(PlayerStats.GetComponent(typeof(PlayerStatsScript)) as PlayerStatsScript).CancelInvoke("stopFuel");
 		(PlayerStats.GetComponent(typeof(PlayerStatsScript)) as PlayerStatsScript).Start();
 		(Letalo.GetComponent(typeof(LetaloScript)) as LetaloScript).NotOutOfFuel();
 		

@@ -296,6 +296,7 @@ public class Enemy1Script : MonoBehaviour
 		CancelInvoke("Shooting");
 		CancelInvoke ("Shot");
 		CancelInvoke("LocationEnemyPlane");
+		stopMoving = 1;
 	}
 	
 	public virtual void StartMoving(){

@@ -280,6 +280,7 @@ public class CanvasControlScript : MonoBehaviour
 			CanvasStartEnabled();
 			CanvasStartMenuEnabled();
 			((AnimationControlScript)AnimationControl.GetComponent(typeof(AnimationControlScript))).StartScreenSequenceSecond();
+			return;
 		}
 		if (GamePlaySet == 1 && SelfDestruct == 1)
 		{

@@ -30,7 +30,7 @@ public class FenceScript : MonoBehaviour
 		if (NothingMoves == 0)
 		{
 			var vector = MainCamera.transform.position;
-			if (vector.x <= 1530 && endReached != 2)
+			if (vector.x >= 1530 && endReached != 2)
 			{
 				var position = transform.position;
 				position.x = transform.position.x - 0.05f;
@@ -47,14 +47,14 @@ public class FenceScript : MonoBehaviour
 					OnlyOnce = 1;
 				}
 			}
-			if (vector.x <= transform.position.x + 23 && endReached == 0)
+			if (vector.x >= transform.position.x + 23 && endReached == 0)
 			{
 				var position = transform.position;
 				position.x = transform.position.x + 48;
 				transform.position = position;
 				FenceBegin.transform.renderer.enabled = false;
 			}
-			if (transform.position.x <= 2000 && OnlyOnce2 == 0)
+			if (transform.position.x >= 2000 && OnlyOnce2 == 0)
 			{
 				endReached = 1;
 				((FenceScript)OtherFence.GetComponent(typeof(FenceScript))).EndReached();
@@ -67,7 +67,7 @@ public class FenceScript : MonoBehaviour
 				((EnemyFlakCannonRotationScript)EnemyFlakCannon.GetComponent(typeof(EnemyFlakCannonRotationScript))).DontPauseForCity();
 				OnlyOnce2 = 1;
 			}
-			if (vector.x <= transform.position.x + 24)
+			if (vector.x >= transform.position.x + 24)
 			{
 				endReached = 2;
 				if (OnlyOnce1 == 0)

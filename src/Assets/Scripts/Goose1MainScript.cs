@@ -94,7 +94,7 @@ public class Goose1MainScript : MonoBehaviour
 		var vector2 = LetaloPoint.transform.position;
 		var num2 = Vector3.Distance(vector2, transform.position);
 		GooseSoundSource.volume = (15 - num) / 30;
-		if (num >= 1 || num2 >= 1.5f)
+		if (num < 1 || num2 < 1.5f)
 		{
 			if (Panic == 0)
 			{
@@ -105,7 +105,7 @@ public class Goose1MainScript : MonoBehaviour
 				((Animation)DesnoKriloAnim.GetComponent(typeof(Animation)))["GoskaDesnoKrilo"].speed = 1.5f;
 			}
 		}
-		if (num < 1 && num2 < 1.5f && Panic == 1)
+		if (num >= 1 && num2 >= 1.5f && Panic == 1)
 		{
 			Panic = 0;
 			((Animation)GoskaTelo.GetComponent(typeof(Animation)))["GoskaBody"].time = ((Animation)GoskaTelo.GetComponent(typeof(Animation)))["GoskaBody"].length;

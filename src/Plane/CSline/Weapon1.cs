@@ -484,7 +484,6 @@ public class Weapon1 : MonoBehaviour
 				((FuelStorageScript)(object)FuelStorage.GetComponent(typeof(FuelStorageScript))).Destroyed();
 				((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageDestroyed();
 				FuelStorageResetHealth();
-				TankGarageResetHealth();
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -500,7 +499,6 @@ public class Weapon1 : MonoBehaviour
 				((Factory1Script)(object)Factory1.GetComponent(typeof(Factory1Script))).Destroyed();
 				((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Destroyed();
 				Factory1ResetHealth();
-				TankGarageResetHealth();
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -516,7 +514,6 @@ public class Weapon1 : MonoBehaviour
 				((Factory2Script)(object)Factory2.GetComponent(typeof(Factory2Script))).Destroyed();
 				((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Destroyed();
 				Factory2ResetHealth();
-				TankGarageResetHealth();
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -532,7 +529,6 @@ public class Weapon1 : MonoBehaviour
 				((Factory3Script)(object)Factory3.GetComponent(typeof(Factory3Script))).Destroyed();
 				((Factory3HealthIndicatorScript)(object)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Destroyed();
 				Factory3ResetHealth();
-				TankGarageResetHealth();
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -832,7 +828,6 @@ public class Weapon1 : MonoBehaviour
 			ArmoryResetHealth();
 			destroyed = 1;
 			ArmoryReady = 0;
-			TankGarageResetHealth();
 			BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 			BuidlingAudioSource.Play();
 		}
