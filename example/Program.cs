@@ -62,12 +62,15 @@ public static class Player
 
 	static string Use(System.Collections.Generic.IEnumerable<(GameObject button, Action act)> buttons, string name)
 	{
-		var b = buttons.FirstOrDefault(x => x.button.name == name && x.button.activeInHierarchy);
+		var b = buttons.FirstOrDefault(x => x.button.name == name && Visible(x.button));
 		if (b.button == null) return "no button " + name + " on the screen";
 		b.act();
 		Host.Frame();
 		return "";
 	}
+
+	// a button shows, and takes a finger, while it is active and its Image is enabled
+	public static bool Visible(GameObject button) => button.activeInHierarchy && button.GetComponent<UnityEngine.UI.Image>().enabled;
 
 	public static void Main()
 	{

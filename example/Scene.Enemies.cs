@@ -77,7 +77,7 @@ public static partial class Scene
 		Prefab("BulletTruck", typeof(BulettScript), typeof(Renderer)).Box(0.3f, 0.3f, 0.3f).EnemyShotBody();
 
 		// rocket truck: its launcher fires Rocket, which homes on RocketTracker
-		Obj("EnemyWhiteTruck", null, typeof(EnemyWhiteTruckScript)).At(50, 1, 10).Box(3, 1.5f, 3).Body();
+		Obj("EnemyWhiteTruck", null, typeof(EnemyWhiteTruckScript)).At(70, 1, 10).Box(3, 1.5f, 3).Body();
 		EnemyTruckParts("EnemyWhiteTruck", "EnemyWhiteTruckBody");
 		Obj("EnemyWhiteTruckRocketHolder", "EnemyWhiteTruck", typeof(EnemyWhiteTruckRocketHolderScript)).EnemyLocal(-0.5f, 1);
 		Obj("LauncherRocketHolder", "EnemyWhiteTruckRocketHolder").EnemyLocal(0, 0, 1);
@@ -88,7 +88,7 @@ public static partial class Scene
 		Prefab("EnemyRocketExplosion", typeof(ParticleEmitter), typeof(AudioSource));
 
 		// flak cannon: EnemyFlakCannonScript moves the base, the gun on it (EnemyFlakCannon) aims and fires FlakCannonShot
-		Obj("EnemyFlakCannonBase", null, typeof(EnemyFlakCannonScript)).At(60, 0.5f, 10);
+		Obj("EnemyFlakCannonBase", null, typeof(EnemyFlakCannonScript)).At(420, 0.5f, 10);
 		Obj("EnemyFlakCannon", "EnemyFlakCannonBase", typeof(EnemyFlakCannonRotationScript), typeof(LineRenderer), typeof(AudioSource))
 			.EnemyLocal(0, 0.8f).Box(1.5f, 1.5f, 3).Body();
 		Clip(Obj("EnemyFlakCannonBarrel", "EnemyFlakCannon"), "FlakBarrel", 0.3f);
@@ -98,7 +98,7 @@ public static partial class Scene
 		Prefab("FlakCannonShot", typeof(ParticleEmitter), typeof(BulettScript)).Box(1.5f, 1.5f, 1.5f).Body();
 
 		// zeppelin: keeps ahead of the camera; two gun turrets, from level 7 rockets in place of the second
-		Obj("EnemyZeppelin", null, typeof(enemyZeppelinScript)).At(30, 27, 11).Box(8, 2.5f, 3).Body();
+		Obj("EnemyZeppelin", null, typeof(enemyZeppelinScript)).At(12, 27, 11).Box(8, 2.5f, 3).Body();
 		foreach (var f in new[] { "Fire1Anim", "Fire2Anim" }) EnemyFx(f, "EnemyZeppelin");
 		Clip(Obj("PropelerAnim", "EnemyZeppelin").EnemyLocal(4, 0), "ZeppelinPropeler", 0.3f, WrapMode.Loop);
 		Obj("ZeppelinTurretBase", "EnemyZeppelin", typeof(enemyZeppelinTurretBaseScript), typeof(Renderer)).EnemyLocal(1.5f, -1.4f);

@@ -43,8 +43,12 @@ public static partial class Scene
 	{
 		Obj("CanvasControl", null, typeof(CanvasControlScript), typeof(MainGameScript));
 		Obj("AnimationControl", null, typeof(AnimationControlScript), typeof(AudioSource));
-		foreach (var s in SaveLoads) Obj(s);
-		Find("EnemyStatsSaveLoad").transform.localScale = Vector3.zero; // a fresh game: no enemies destroyed (the counts are kept in the scale)
+		// a saved game of the defaults (levels 1, nothing bought); SaveControl, written and never read, not yet set
+		foreach (var s in SaveLoads) Obj(s).At(1, 1, 1);
+		Find("RocketsSaveLoad").transform.localScale = new Vector3(0, 0, 1);
+		Find("BombsSaveLoad").transform.localScale = new Vector3(0, 1, 1);
+		foreach (var s in new[] { "StatsSaveLoad", "EnemyStatsSaveLoad", "SaveControl" }) Find(s).At(0, 0, 0);
+		Find("EnemyStatsSaveLoad").transform.localScale = Vector3.zero;
 		foreach (var c in Canvases) Obj(c, null, typeof(RectTransform)).MenuAt(0, 0, 800, 480);
 
 		// start screen and menu
@@ -59,10 +63,10 @@ public static partial class Scene
 
 		// instructions, info, options
 		Find("CanvasInstructions").AddComponent<InstructionsScript>();
-		Label("Instructions", "CanvasInstructions", "Steer with a finger on the right of the screen; the plane flies toward it. Hold the gun button to fire, the rocket button to launch rockets, open the bomb door to drop bombs. Watch the fuel.").MenuAt(0, 300, 600, 1000);
+		Label("Instructions", "CanvasInstructions", "Steer with a finger on the right of the screen; the plane flies toward it. Hold the gun button to fire, the rocket button to launch rockets, open the bomb door to drop bombs. Watch the fuel.").MenuAt(0, -260, 600, 1000); // its top at the screen's top
 		Scrollbar("ScrollBar", "CanvasInstructions", () => Get<InstructionsScript>("CanvasInstructions").SliderChange()).MenuAt(370, 0, 20, 400);
 		Find("CanvasInfo").AddComponent<InfoScrollScript>();
-		Label("Credits", "CanvasInfo", "A plane shoot-'em-up. Made with Unity.").MenuAt(0, 300, 600, 1000);
+		Label("Credits", "CanvasInfo", "A plane shoot-'em-up. Made with Unity.").MenuAt(0, -260, 600, 1000);
 		Scrollbar("ScrollBar", "CanvasInfo", () => Get<InfoScrollScript>("CanvasInfo").SliderChange1()).MenuAt(370, 0, 20, 400);
 		Label("OptionsTitle", "CanvasOptions", "OPTIONS").MenuAt(0, 180);
 		foreach (var c in new[] { "CanvasInstructions", "CanvasInfo", "CanvasOptions" }) Button("Back", c, () => MenuCanvas.Back()).MenuAt(-330, -200);
@@ -138,7 +142,7 @@ public static partial class Scene
 		Label("RocketTrackingSystemText", up + "/CanvasUpgradeRockets", "TRACKING SYSTEM").MenuAt(-300, 80 - 3 * 55, 140, 40);
 		Label("RocketTrackingSystemPriceText", up + "/CanvasUpgradeRockets", "3000$").MenuAt(0, 80 - 3 * 55, 140, 40);
 		Label("RocketsBuyText", up + "/CanvasUpgradeRocketsMain", "ROCKETS 1000$").MenuAt(0, 80, 300, 40);
-		Label("BombsBuyText", up + "/CanvasUpgradeBombsMain", "BOMBS 3000$").MenuAt(0, 80, 300, 40);
+		Label("BombsBuyText", up + "/CanvasUpgradeBombsMain", "BOMBS 5000$").MenuAt(0, 80, 300, 40);
 		Obj("CanvasStats", up, typeof(RectTransform)).MenuAt(0, -60, 800, 240);
 		for (int i = 0; i < StatsTexts.Length; i++)
 			Label(StatsTexts[i], up + "/CanvasStats", StatsTexts[i] == "RocketTrackingSystemStatsText" ? "Tracking System : Not bought" : "").MenuAt(i < 7 ? -200 : 200, 100 - (i % 7) * 30, 380, 26);

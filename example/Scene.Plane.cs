@@ -95,8 +95,6 @@ public static partial class Scene
 		var cam = Obj("Main Camera", null, typeof(Camera), typeof(MainCameraScript)).At(PlaneStartX + 5.7f, 5.5f, CameraZ);
 		cam.tag = "MainCamera";
 		cam.GetComponent<Camera>().fieldOfView = (float)(2 * Math.Atan(5 / (PlaneZ - CameraZ)) * 180 / Math.PI);
-		var bombCam = Obj("BombCamera", null, typeof(Camera), typeof(BombCameraScript)).At(0, 5, CameraZ);
-		bombCam.GetComponent<Camera>().fieldOfView = cam.GetComponent<Camera>().fieldOfView;
 
 		// the world: the ground that weapons hit, the plane behind the play area that the steering ray hits,
 		// the scrolling grass layers, tree lines, mountains, clouds and the light

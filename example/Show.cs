@@ -26,7 +26,7 @@ public static class Show
 		{
 			s.AppendLine("screen " + canvas.name);
 			var below = Host.Objects.Where(o => o.activeInHierarchy && Under(o, canvas)).ToList();
-			var buttons = below.Where(o => o.GetComponent<UnityEngine.UI.Button>() != null).Select(o => o.name);
+			var buttons = below.Where(o => o.GetComponent<UnityEngine.UI.Button>() != null && Player.Visible(o)).Select(o => o.name);
 			if (buttons.Any()) s.AppendLine("  buttons: " + string.Join(", ", buttons));
 			foreach (var t in below.Select(o => o.GetComponent<Text>()).Where(t => t != null && !string.IsNullOrEmpty(t.text)))
 				s.AppendLine("  " + t.name + ": " + t.text.Replace("\n", " / "));

@@ -58,7 +58,6 @@ public class UpgradeScript : MonoBehaviour
         ((PlayerUpgradeStatsScript)PlayerStats.GetComponent(typeof(PlayerUpgradeStatsScript))).FireDamageUpgradeSet(FireDamageLevelSelected);
         ((PlayerUpgradeStatsScript)PlayerStats.GetComponent(typeof(PlayerUpgradeStatsScript))).FireRateUpgradeSet(FireRateLevelSelected);
         ((PlayerUpgradeStatsScript)PlayerStats.GetComponent(typeof(PlayerUpgradeStatsScript))).FireCooldownUpgradeSet(FireCooldownLevelSelected);
-        ((PlayerUpgradeStatsScript)PlayerStats.GetComponent(typeof(PlayerUpgradeStatsScript))).UpgradeStats();
         if (rocketEnabled == 1)
             ((PlayerUpgradeStatsScript)PlayerStats.GetComponent(typeof(PlayerUpgradeStatsScript))).RocketEnabledSet();
         RocketTrackingSystemBuyButton.SetActive(true);
@@ -72,6 +71,7 @@ public class UpgradeScript : MonoBehaviour
         ((PlayerUpgradeStatsScript)PlayerStats.GetComponent(typeof(PlayerUpgradeStatsScript))).BombDamageUpgradeSet(BombDamageLevelSelected);
         ((PlayerUpgradeStatsScript)PlayerStats.GetComponent(typeof(PlayerUpgradeStatsScript))).BombAmountUpgradeSet(BombAmountLevelSelected);
         ((PlayerUpgradeStatsScript)PlayerStats.GetComponent(typeof(PlayerUpgradeStatsScript))).BombFireRateUpgradeSet(BombFireRateLevelSelected);
+        ((PlayerUpgradeStatsScript)PlayerStats.GetComponent(typeof(PlayerUpgradeStatsScript))).UpgradeStats();
     }
     public virtual void PlaneHealth()
     {

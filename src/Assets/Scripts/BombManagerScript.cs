@@ -81,18 +81,15 @@ public class BombManagerScript : MonoBehaviour
 		BombNr++;
 		BayBomb.transform.renderer.enabled = false;
 		GameObject bomb = (GameObject)Instantiate(Bomb, BayBomb.transform.position, Quaternion.identity);
-		// The plane moves 0.1 * its speed level every 0.02 s step
-		bomb.GetComponent<Rigidbody>().velocity = new Vector3(5 * LetaloSpeedUpgrade, 0, 0);
+		// The plane moves 0.05 * its speed level every 0.02 s step (LetaloScript halves its 0.1 step)
+		bomb.GetComponent<Rigidbody>().velocity = new Vector3(2.5f * LetaloSpeedUpgrade, 0, 0);
 		((BombScript)bomb.GetComponent(typeof(BombScript))).BombNumber(BombNr);
 		RocketButton.GetComponent<UnityEngine.UI.Image>().overrideSprite = RocketButtonYellow;
 	}
 
 	public virtual void BombReady()
 	{
-		if (outOfBomb == 0)
-		{
-			BayBomb.transform.renderer.enabled = true;
-		}
+		BayBomb.transform.renderer.enabled = outOfBomb == 0 && PlayerStats.GetComponent<PlayerUpgradeStatsScript>().bombSystemBought == 1;
 		RocketButton.GetComponent<UnityEngine.UI.Image>().overrideSprite = null;
 	}
 

@@ -37,6 +37,24 @@ public class EnemyZeppelinRocket1Script : MonoBehaviour {
         }
     }
     
+    public virtual void FixedUpdate() {
+        if (shot == 1) {
+            TargetLocation(new Vector3(ZeppelinRocketTracker.transform.position.x + CorrectionX, CachedHeight, 10));
+            direction = 2 * (Target - transform.position);
+            transform.rotation = Quaternion.Lerp(transform.rotation, Quaternion.LookRotation(direction, new Vector3(0, 0, 1)), 0.1F);
+            rigidbody.velocity = 2 * direction;
+            if (Vector3.Distance(transform.position, Target) <= 1) {
+                shot = 2;
+                Instantiate(explosion, transform.position, Quaternion.identity);
+                distanceToPlaneWhenDestroyed = Vector3.Distance(transform.position, Letalo.transform.position);
+                ((PlayerStatsScript)PlayerStats.GetComponent(typeof(PlayerStatsScript))).EnemyZeppelinRocketHit(distanceToPlaneWhenDestroyed);
+                ZeppelinRocket1Smoke.particleEmitter.emit = false;
+                renderer.enabled = false;
+                Invoke("Return", 1);
+            }
+        }
+    }
+    
     public virtual void TargetLocation(UnityEngine.Vector3 TargetPosition) {
         Target = TargetPosition;
     }

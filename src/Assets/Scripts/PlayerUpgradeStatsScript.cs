@@ -60,7 +60,7 @@ public class PlayerUpgradeStatsScript : MonoBehaviour {
 	public int RocketDamageMoneyNeeded=200;
 	public int RocketAmountMoneyNeeded=200;
 	public int RocketFireRateMoneyNeeded=200;
-	public int BombEnabledMoneyNeeded=3000;
+	public int BombEnabledMoneyNeeded=5000;
 	public int BombDamageMoneyNeeded=400;
 	public int BombAmountMoneyNeeded=400;
 	public int BombFireRateMoneyNeeded=400;
@@ -2501,9 +2501,9 @@ public class PlayerUpgradeStatsScript : MonoBehaviour {
 			((Text)RocketTrackingSystemText.GetComponent(typeof(Text))).text = "BOUGHT";
 			((Text)RocketTrackingSystemPriceText.GetComponent(typeof(Text))).text = "0$";
 			((Text)RocketTrackingSystemStatsText.GetComponent(typeof(Text))).text = "Tracking System : Bought ";
+			rocketTrackingSystemBought=1;
 			UpgradeStats();
 			Save();
-			rocketTrackingSystemBought=1;
 			RocketTrackingSystemBuyButton.SetActive(false);
 		}
 	}

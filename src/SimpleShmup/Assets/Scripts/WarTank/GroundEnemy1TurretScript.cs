@@ -100,6 +100,7 @@ public class GroundEnemy1TurretScript : MonoBehaviour
 	//Start shooting after player comming in reach
 	public void StartShooting ()
 	{
+		StopEverything = 0;
 		InvokeRepeating("Shooting", 0.1f, ShootingRate);
 	}
 	

@@ -1,0 +1,86 @@
+using System.Linq;
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+public class TownTests
+{
+	// the plane and its pointers moved on as a flight would have them there
+	static void FlyTo(float x)
+	{
+		var dx = x - GameObject.Find("Letalo").transform.position.x;
+		foreach (var n in new[] { "Letalo", "SecondaryPointer", "PrimaryPointer", "OutOfFuelPointer" })
+		{
+			var t = GameObject.Find(n).transform;
+			t.position = new Vector3(t.position.x + dx, t.position.y, t.position.z);
+		}
+	}
+
+	static float X(string name) => Scene.Find(name).transform.position.x;
+
+	[Fact]
+	public void TownComesBetween1500And2000()
+	{
+		Player.Start();
+		Scene.Find("AirplaneSaveLoad").transform.position = new Vector3(25, 1, 1); // saved game: top plane health
+		Player.Do("wait 2");
+		Player.Do("click Play");
+		Player.Do("wait 5");
+		Player.Do("touch 700 420");
+		Player.Do("wait 3");
+		var cam = Scene.Get<MainCameraScript>("Main Camera");
+		Assert.Equal(0, cam.CheckTown);
+		Assert.Equal(1540, X("Fence1"));
+
+		FlyTo(1515);
+		Player.Do("wait 8");
+		Assert.Equal(1, cam.CheckTown);
+		Assert.True(Scene.Get<SirenScript>("SirenControl").SirenAudioSource.isPlaying);
+		Assert.Equal(1, Scene.Get<GroundEnemy1Script>("EnemyTruck").pauseForCity);
+		Assert.Equal(1, Scene.Get<EnemyFlakCannonRotationScript>("EnemyFlakCannon").pauseForCity);
+		Assert.True(X("EnemyTownFrontLine") < 1550 && X("EnemyCityFlakCannon") < 1550);
+		Player.Do("wait 10");
+		var camX = X("Main Camera");
+		var buildings = new[] { "Factory1", "Factory2", "Factory3", "TankGarage", "FuelStorage", "Airport", "Armory" };
+		Assert.True(Scene.Get<EnemyTownFrontLineScript>("EnemyTownFrontLine").Switch > 0 && Scene.Get<EnemyTownBackLineScript>("EnemyTownBackLine").Switch > 0);
+		Assert.All(buildings, b => Assert.True(X(b) > camX - 15));
+		Assert.Contains("near: Factory1", Player.Do("show"));
+		Assert.False(Scene.Find("Fence1/FenceEnd").GetComponent<Renderer>().enabled || Scene.Find("Fence2/FenceEnd").GetComponent<Renderer>().enabled);
+
+		for (var x = X("Letalo"); x < 1975; x += 10)
+		{
+			FlyTo(x);
+			Player.Do("wait 0.02");
+		}
+		Player.Do("wait 12");
+		Assert.Equal(0, cam.CheckTown);
+		Assert.True(Scene.Find("Fence1/FenceEnd").GetComponent<Renderer>().enabled || Scene.Find("Fence2/FenceEnd").GetComponent<Renderer>().enabled);
+		Assert.Equal(0, Scene.Get<GroundEnemy1Script>("EnemyTruck").pauseForCity);
+		Assert.Equal(0, Scene.Get<EnemyFlakCannonRotationScript>("EnemyFlakCannon").pauseForCity);
+	}
+
+	[Fact]
+	public void GunDamagesBuildingsAndARamBringsThePlaneDown()
+	{
+		Player.Start();
+		Scene.Find("AirplaneSaveLoad").transform.position = new Vector3(25, 1, 1);
+		Player.Do("wait 2");
+		Player.Do("click Play");
+		Player.Do("wait 5");
+		Player.Do("touch 700 420");
+		Player.Do("wait 3");
+		FlyTo(1530);
+		Player.Do("wait 2");
+		Player.Do("touch 600 100");
+		Player.Do("press Gun");
+		Player.Do("wait 3");
+		var w = Scene.Get<Weapon1>("weapon1");
+		Assert.True(w.factory2Health < 500);
+		Assert.True(Scene.Find("Factory2HealthIndicator").GetComponent<Renderer>().enabled);
+		Assert.True(Scene.Find("Factory2HealthIndicator").transform.localScale.x < 0.3f);
+		Assert.Equal(0, Scene.Get<PlayerMoneyScript>("PlayerStats").MoneyThisGame);
+		Player.Do("wait 2");
+		Assert.True(Scene.Get<PlayerMoneyScript>("PlayerStats").MoneyThisGame >= 2000);
+		Assert.Equal(2, Scene.Get<LetaloScript>("Letalo").OutOfFuel1);
+	}
+}
