@@ -16,7 +16,31 @@ public class TownTests
 		}
 	}
 
+	// a saved game with the top plane health and these machine-gun levels, a flight, climbed, moved on to the town
+	static void IntoTown(Vector3 gunLevels)
+	{
+		Player.Start();
+		Scene.Find("AirplaneSaveLoad").transform.position = new Vector3(25, 1, 1);
+		Scene.Find("MachineGunSaveLoad").transform.position = gunLevels;
+		Player.Do("wait 2");
+		Player.Do("click Play");
+		Player.Do("wait 5");
+		Player.Do("touch 700 420");
+		Player.Do("wait 3");
+		FlyTo(1530);
+	}
+
 	static float X(string name) => Scene.Find(name).transform.position.x;
+
+	// on the line from the gun to just under a building's roof, kept on the screen
+	static string RoofTouch(string name, float y)
+	{
+		var gun = GameObject.Find("weapon1").transform.position;
+		var c = Camera.main.transform.position;
+		var t = GameObject.Find(name).transform.position;
+		float k = System.Math.Min(1, System.Math.Min((c.x + 6 - gun.x) / (t.x - gun.x), (gun.y - c.y + 4.5f) / (gun.y - y)));
+		return Hands.TouchAt(new Vector3(gun.x + (t.x - gun.x) * k, gun.y + (y - gun.y) * k, 11));
+	}
 
 	[Fact]
 	public void TownComesBetween1500And2000()
@@ -62,14 +86,7 @@ public class TownTests
 	[Fact]
 	public void GunDamagesBuildingsAndARamBringsThePlaneDown()
 	{
-		Player.Start();
-		Scene.Find("AirplaneSaveLoad").transform.position = new Vector3(25, 1, 1);
-		Player.Do("wait 2");
-		Player.Do("click Play");
-		Player.Do("wait 5");
-		Player.Do("touch 700 420");
-		Player.Do("wait 3");
-		FlyTo(1530);
+		IntoTown(new Vector3(1, 1, 1));
 		Player.Do("wait 2");
 		Player.Do("touch 600 100");
 		Player.Do("press Gun");
@@ -82,5 +99,27 @@ public class TownTests
 		Player.Do("wait 2");
 		Assert.True(Scene.Get<PlayerMoneyScript>("PlayerStats").MoneyThisGame >= 2000);
 		Assert.Equal(2, Scene.Get<LetaloScript>("Letalo").OutOfFuel1);
+	}
+
+	[Fact]
+	public void GunDestroysAFactoryItBurnsAndPaysAndTheTankGarageStaysDamaged()
+	{
+		IntoTown(new Vector3(20, 16, 20)); // top damage and cooling, fire rate 16
+		Hands.WaitUntil(() => X("TankGarage") - X("Letalo") < 18, 5);
+		var w = Scene.Get<Weapon1>("weapon1");
+		Player.Do("press Gun");
+		Hands.WaitUntil(() => { Player.Do(RoofTouch("TankGarage", 2.9f)); return w.tankGarageHealth < 500; }, 1.5f);
+		Player.Do("release Gun");
+		Player.Do("wait 0.6");
+		var factory2 = Scene.Find("Factory2").GetComponent<BoxCollider>();
+		Player.Do("press Gun");
+		Hands.WaitUntil(() => { Player.Do(RoofTouch("Factory2", 3.9f)); return !factory2.enabled; }, 3);
+		Player.Do("release Gun");
+		Assert.NotEqual(2, Scene.Get<LetaloScript>("Letalo").OutOfFuel1);
+		Assert.True(Scene.Get<ParticleEmitter>("Factory2Smoke").emit);
+		Assert.False(Scene.Get<Renderer>("Factory2HealthIndicator").enabled);
+		Assert.Equal(2000, Scene.Get<PlayerMoneyScript>("PlayerStats").EnemyBuildingThisGame);
+		Assert.InRange(w.tankGarageHealth, 1, 499);
+		Assert.True(Scene.Get<Renderer>("TankGarageHealthIndicator").enabled);
 	}
 }
