@@ -28,15 +28,7 @@ public class EnemyPlaneTests
 		var bar = Scene.Find("Enemy1HealthIndicator").GetComponent<Renderer>();
 		Assert.Contains("near: Enemy1", Player.Do("show"));
 
-		Player.Do("press Gun");
-		bool barShown = false;
-		for (int i = 0; i < 30 && Scene.Get<EnemyPlaneBodyScript>("EnemyPlaneBody").startSpin == 0; i++)
-		{
-			Player.Do(Hands.TouchOn("Enemy1"));
-			Player.Do("wait 0.1");
-			barShown |= bar.enabled;
-		}
-		Player.Do("release Gun");
+		bool barShown = Hands.ShootDown("Enemy1", () => !(Scene.Get<EnemyPlaneBodyScript>("EnemyPlaneBody").startSpin == 0), 30, bar);
 		Player.Do("touch 700 100");
 		Assert.True(barShown);
 		Assert.False(bar.enabled);

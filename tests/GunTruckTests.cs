@@ -26,15 +26,7 @@ public class GunTruckTests
 		Assert.Equal(0, turret.StopEverything);
 		Assert.True(stats.health < stats.FullHealth);
 
-		Player.Do("press Gun");
-		bool barShown = false;
-		for (int i = 0; i < 40 && truck.StartMovingTruck == 1; i++)
-		{
-			Player.Do(Hands.TouchOn("EnemyTruck"));
-			Player.Do("wait 0.1");
-			barShown |= bar.enabled;
-		}
-		Player.Do("release Gun");
+		bool barShown = Hands.ShootDown("EnemyTruck", () => !(truck.StartMovingTruck == 1), 40, bar);
 		Player.Do("touch 700 160");
 		Assert.True(barShown);
 		Assert.False(bar.enabled);

@@ -19,6 +19,21 @@ static class Hands
 
 	public static string TouchOn(string name) => TouchAt(GameObject.Find(name).transform.position);
 
+	// the gun held on the target until it is down; whether its health bar showed meanwhile
+	public static bool ShootDown(string name, Func<bool> down, int tries, Renderer bar)
+	{
+		Player.Do("press Gun");
+		bool barShown = false;
+		for (int i = 0; i < tries && !down(); i++)
+		{
+			Player.Do(TouchOn(name));
+			Player.Do("wait 0.1");
+			barShown |= bar.enabled;
+		}
+		Player.Do("release Gun");
+		return barShown;
+	}
+
 	public static void WaitUntil(Func<bool> done, float seconds)
 	{
 		for (var end = Host.Time + seconds; !done() && Host.Time < end;) Player.Do("wait 0.02");
