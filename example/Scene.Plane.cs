@@ -95,11 +95,13 @@ public static partial class Scene
 		var cam = Obj("Main Camera", null, typeof(Camera), typeof(MainCameraScript)).At(PlaneStartX + 5.7f, 5.5f, CameraZ);
 		cam.tag = "MainCamera";
 		cam.GetComponent<Camera>().fieldOfView = (float)(2 * Math.Atan(5 / (PlaneZ - CameraZ)) * 180 / Math.PI);
+		// the surface behind the play area that the touch ray hits: it goes with the camera, so it is behind every touch
+		Obj("Backdrop", "Main Camera").Box(200, 200, 1).transform.localPosition = new Vector3(0, 0, 12.5f - CameraZ);
 
-		// the world: the ground that weapons hit, the plane behind the play area that the steering ray hits,
+		// the world: the ground that weapons hit, the drifting test target,
 		// the scrolling grass layers, tree lines, mountains, clouds and the light
 		Obj("grass").At(1550, -1, PlaneZ).Box(3400, 2, 4);
-		Obj("Tarca", null, typeof(TarcaTest)).At(PlaneStartX + 10, 5, 12.5f).Box(200, 200, 1);
+		Obj("Tarca", null, typeof(TarcaTest)).At(PlaneStartX + 10, 5, 12.5f).Box(2, 2, 1);
 		foreach (var (name, script, a, b, z) in GrassLayers)
 		{
 			Obj(name + "A", null, script, typeof(Renderer)).At(a, 0, z);

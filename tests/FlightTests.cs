@@ -13,7 +13,7 @@ public class FlightTests
 	public void PlayStartsAFlight()
 	{
 		Player.Start();
-		Player.Do("wait 1.5");
+		Player.Do("wait 80"); // a long while on the menus: the finger still steers
 		Player.Do("click Play");
 		Player.Do("wait 2");
 		Assert.Equal(1.2f, At("Letalo").y, 2); // still rolling
