@@ -87,10 +87,11 @@ public static partial class Scene
 		EnemyFx("RocketSmoke", "Rocket");
 		Prefab("EnemyRocketExplosion", typeof(ParticleEmitter), typeof(AudioSource));
 
-		// flak cannon: EnemyFlakCannonScript moves the base, the gun on it (EnemyFlakCannon) aims and fires FlakCannonShot
+		// flak cannon: EnemyFlakCannonScript moves the base, the gun on it (EnemyFlakCannon) aims and fires FlakCannonShot;
+		// it looks along the x-y plane, so its local x lies along z: 3 deep there covers the gun's ray at z 11
 		Obj("EnemyFlakCannonBase", null, typeof(EnemyFlakCannonScript)).At(420, 0.5f, 10);
 		Obj("EnemyFlakCannon", "EnemyFlakCannonBase", typeof(EnemyFlakCannonRotationScript), typeof(LineRenderer), typeof(AudioSource))
-			.EnemyLocal(0, 0.8f).Box(1.5f, 1.5f, 3).Body();
+			.EnemyLocal(0, 0.8f).Box(3, 1.5f, 3).Body();
 		Clip(Obj("EnemyFlakCannonBarrel", "EnemyFlakCannon"), "FlakBarrel", 0.3f);
 		Clip(Obj("EnemyFlakCannonMuzzleFlare", "EnemyFlakCannon").EnemyLocal(0, 0, 1.2f), "MuzzleFlare", 0.05f);
 		foreach (var f in new[] { "EnemyFlakFire1", "EnemyFlakFire2", "EnemyFlakSmoke" }) EnemyFx(f, "EnemyFlakCannon");

@@ -5,14 +5,14 @@ using Xunit;
 
 public class FlakTests
 {
-	[Fact]
-	public void FlakCannonTurnsUpAtFourHundredFiresHitsAndIsSetUpAgainAhead()
+	// a flight with the finger at screen height y (after the shop's upgrades), the plane then moved to x 385, 35 short of the flak cannon
+	static Transform FlyToTheFlakCannon(int y, params string[] upgrades)
 	{
 		Player.Start();
+		if (upgrades.Length > 0) Hands.Buy(upgrades);
 		Player.Do("click Play");
-		Player.Do("touch 700 300");
+		Player.Do("touch 700 " + y);
 		Player.Do("wait 6");
-		var stats = Scene.Get<PlayerStatsScript>("PlayerStats");
 		var flak = Scene.Find("EnemyFlakCannonBase").transform;
 		Assert.Equal(420, flak.position.x);
 		float dx = 385 - Scene.Find("Letalo").transform.position.x;
@@ -23,6 +23,14 @@ public class FlakTests
 		}
 		Player.Do("wait 3");
 		Assert.Equal(420, flak.position.x);
+		return flak;
+	}
+
+	[Fact]
+	public void FlakCannonTurnsUpAtFourHundredFiresHitsAndIsSetUpAgainAhead()
+	{
+		var flak = FlyToTheFlakCannon(300);
+		var stats = Scene.Get<PlayerStatsScript>("PlayerStats");
 		bool turned = false, shot = false, hit = false, setUpAhead = false;
 		float health = stats.health;
 		for (int i = 0; i < 1000 && !(hit && setUpAhead); i++)
@@ -37,5 +45,28 @@ public class FlakTests
 			Assert.True(flak.position.x <= x || setUpAhead);
 		}
 		Assert.True(turned && shot && hit && setUpAhead);
+	}
+
+	[Fact]
+	public void TheGunHeldOnTheTurnedCannonDestroysItAndItBurnsPaysAndIsSetUpAgainAhead()
+	{
+		var flak = FlyToTheFlakCannon(100, "MachineGun", "MachineGunDamage", "MachineGunDamage");
+		var cannon = Scene.Get<EnemyFlakCannonRotationScript>("EnemyFlakCannon");
+		var weapon = Scene.Get<Weapon1>("weapon1");
+		Player.Do("press Gun");
+		bool lowered = false;
+		for (int i = 0; i < 100 && cannon.Freeze == 0; i++)
+		{
+			Player.Do(Hands.TouchToward("EnemyFlakCannon"));
+			Player.Do("wait 0.1");
+			lowered |= weapon.enemyFlakCannonHealth < weapon.enemyFlakCannonHealthStart;
+		}
+		Player.Do("release Gun");
+		Assert.True(lowered && cannon.Freeze == 1);
+		Assert.True(cannon.Fire1.GetComponent<ParticleEmitter>().emit);
+		Assert.Equal(weapon.enemyFlakCannonHealthStart * 2, Scene.Get<PlayerMoneyScript>("PlayerStats").EnemyFlakCannonThisGame);
+		Hands.WaitUntil(() => flak.position.x > Camera.main.transform.position.x + 30, 30);
+		Assert.Equal(0, cannon.Freeze);
+		Assert.Equal(weapon.enemyFlakCannonHealthStart, weapon.enemyFlakCannonHealth);
 	}
 }
