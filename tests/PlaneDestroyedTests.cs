@@ -36,6 +36,17 @@ public class PlaneDestroyedTests
 		Assert.Contains("EnemyLine1: 1  enemy  aircraft", report);
 		Assert.Contains("Reward: " + (money.MoneyThisGame + Mathf.Round(Mathf.Round(x / 2) * 1.5f)), report);
 		Assert.Contains("Total: " + money.MoneyWhole, report);
+		var (reward, total) = (money.MoneyThisGame + Mathf.Round(Mathf.Round(x / 2) * 1.5f), money.MoneyWhole);
+		for (int i = 0; i < 2; i++) // the video doubles the flight's reward, once a report
+		{
+			Player.Do("click RewardVideo");
+			report = Player.Do("show");
+			Assert.Contains("Reward: " + 2 * reward, report);
+			Assert.Contains("Total: " + 2 * total, report);
+			Assert.Equal(2 * total, money.MoneyWhole);
+		}
+		Player.Do("key escape"); // from the video back to the report
+		Assert.Contains("screen CanvasPlaneDestroyed", Player.Do("show"));
 
 		Player.Do("key escape");
 		Assert.False(Host.Quit);
@@ -44,6 +55,10 @@ public class PlaneDestroyedTests
 		Player.Do("wait 1");
 		Assert.Contains("health 60/60", Player.Do("show"));
 		Assert.Equal(0, Letalo.OutOfFuel1);
+		Hands.WaitUntil(() => Scene.Find("CanvasPlaneDestroyed").activeSelf, 60);
+		total = money.MoneyWhole;
+		Player.Do("click RewardVideo");
+		Assert.True(money.MoneyWhole > total, "the next flight's report doubles again");
 	}
 
 	[Fact]

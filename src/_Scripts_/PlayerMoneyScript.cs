@@ -118,6 +118,7 @@ public class PlayerMoneyScript : MonoBehaviour
         EnemyFlakCannonLine = 0;
         EnemyZeppelinLine = 0;
         EnemyBuildingLine = 0;
+        WatchedOnce = 0;
     }
 
     public virtual void Enemy1Money(float Enemy1HealthStart)
@@ -331,6 +332,8 @@ public class PlayerMoneyScript : MonoBehaviour
 
     public virtual void RewardVideoWatched()
     {
+        if (WatchedOnce == 1) return;
+        WatchedOnce = 1;
         MoneyWhole += MoneyThisGame + Mathf.Round(DistanceTravelled * 1.5f);
         ((Text)Reward.GetComponent(typeof(Text))).text = ((MoneyThisGame + Mathf.Round(DistanceTravelled * 1.5f)) * 2).ToString();
         ((Text)Total.GetComponent(typeof(Text))).text = MoneyWhole.ToString();
