@@ -9,14 +9,24 @@ using UnityEngine;
 
 public static class Player
 {
-	public static void Start()
+	// The scene, the saved game of the file if one is given (the program's; the tests give none), then the first frame.
+	public static void Start(string saveFile = null)
 	{
 		Scene.Build();
+		SaveFile.Open(saveFile);
 		Host.Frame();
+		SaveFile.Keep();
 	}
 
 	// One command of the player's; returns what it prints.
 	public static string Do(string line)
+	{
+		var said = Command(line);
+		SaveFile.Keep();
+		return said;
+	}
+
+	static string Command(string line)
 	{
 		var w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0) return "";
@@ -74,7 +84,7 @@ public static class Player
 
 	public static void Main()
 	{
-		Start();
+		Start(SaveFile.Default);
 		Console.WriteLine(Show.Screen());
 		string line;
 		while (!Host.Quit && (line = Console.ReadLine()) != null)
@@ -82,6 +92,7 @@ public static class Player
 			var said = Do(line);
 			if (said != "") Console.WriteLine(said);
 		}
+		SaveFile.Write();
 		if (Host.Quit) Console.WriteLine("The game has quit.");
 	}
 }

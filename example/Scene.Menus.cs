@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public static partial class Scene
 {
-	static readonly string[] SaveLoads = { "MachineGunSaveLoad", "AirplaneSaveLoad", "RocketsSaveLoad", "BombsSaveLoad", "StatsSaveLoad", "EnemyStatsSaveLoad", "SaveControl" };
+	public static readonly string[] SaveLoads = { "MachineGunSaveLoad", "AirplaneSaveLoad", "RocketsSaveLoad", "BombsSaveLoad", "StatsSaveLoad", "EnemyStatsSaveLoad", "SaveControl" };
 	static readonly string[] Canvases = { "CanvasStart", "CanvasStartMenu", "CanvasInstructions", "CanvasInfo", "CanvasOptions", "CanvasGameplay", "CanvasPlaneDestroyed", "CanvasUpgrade" };
 	static readonly string[] StartButtons = { "Play", "Upgrade", "Instructions", "Info", "Options", "Exit" };
 	// shop panels: panel, its buy buttons (UpgradeScript methods), the texts' prefixes (Level/Price/Improvement)
@@ -43,7 +43,7 @@ public static partial class Scene
 	{
 		Obj("CanvasControl", null, typeof(CanvasControlScript), typeof(MainGameScript));
 		Obj("AnimationControl", null, typeof(AnimationControlScript), typeof(AudioSource));
-		// a saved game of the defaults (levels 1, nothing bought); SaveControl, written and never read, not yet set
+		// a saved game of the defaults (levels 1, nothing bought); SaveControl, whose x the game sets when it saved, not yet set
 		foreach (var s in SaveLoads) Obj(s).At(1, 1, 1);
 		Find("RocketsSaveLoad").transform.localScale = new Vector3(0, 0, 1);
 		Find("BombsSaveLoad").transform.localScale = new Vector3(0, 1, 1);

@@ -78,6 +78,8 @@ namespace StandIn
         public static List<Vector2> Touches { get { return touches; } set { touches = value ?? new List<Vector2>(); } }
         static List<Vector2> touches = new List<Vector2>();
         public static void PressKey(KeyCode k) { Scene.keysPending.Add(k); }
+        // the PlayerPrefs ints, which the player keeps between launches
+        public static Dictionary<string, int> Prefs { get { return PlayerPrefs.ints; } }
         public static void SetScreen(int w, int h) { Screen.w = w; Screen.h = h; }
         public static void Seed(int s) { UnityEngine.Random.Seed(s); }
         public static IEnumerable<GameObject> Objects
