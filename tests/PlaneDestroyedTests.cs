@@ -34,9 +34,9 @@ public class PlaneDestroyedTests
 		Assert.Contains("AttemptNr: Attempt No. 1", report);
 		Assert.Contains("Distance: " + Mathf.Round(x / 2) * 2 + " miles", report);
 		Assert.Contains("EnemyLine1: 1  enemy  aircraft", report);
-		Assert.Contains("Reward: " + (money.MoneyThisGame + Mathf.Round(Mathf.Round(x / 2) * 1.5f)), report);
-		Assert.Contains("Total: " + money.MoneyWhole, report);
 		var (reward, total) = (money.MoneyThisGame + Mathf.Round(Mathf.Round(x / 2) * 1.5f), money.MoneyWhole);
+		Assert.Contains("Reward: " + reward, report);
+		Assert.Contains("Total: " + total, report);
 		for (int i = 0; i < 2; i++) // the video doubles the flight's reward, once a report
 		{
 			Player.Do("click RewardVideo");
