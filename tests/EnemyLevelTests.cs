@@ -38,5 +38,12 @@ public class EnemyLevelTests
 		Assert.Equal(0, Scene.Get<enemyZeppelinTurretGunScript1>("ZeppelinTurretGun1").aktiven);
 		Assert.Equal(1.5f, flak.FlakShootingRate, 3);
 		Assert.Equal(30, stats.EnemyFlakCannonDamage);
+
+		// the camera past several levels between two checks: they follow one a check, the highest last
+		cam.position = new Vector3(1950, cam.position.y, cam.position.z);
+		for (int i = 0; i < 10; i++) Scene.Get<EnemyStatsScript>("EnemyStats").CheckDistance();
+		Assert.Equal(600, weapon.enemyZeppelinHealthStart);
+		Assert.Equal(150, weapon.enemyWhiteTruckHealthStart);
+		Assert.Equal(7, zeppelin.UpgradeLevel);
 	}
 }

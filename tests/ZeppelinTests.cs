@@ -65,4 +65,36 @@ public class ZeppelinTests
 		Assert.Equal(Scene.Find("ZeppelinRocket1Holder").transform, rocket.transform.parent);
 		Assert.True(rocket.GetComponent<Renderer>().enabled);
 	}
+
+	[Fact]
+	public void AShotDownZeppelinsRocketBaseStaysQuietWhenThePlaneDivesAway()
+	{
+		Player.Start();
+		Player.Do("click Play");
+		Player.Do("touch 700 470");
+		Player.Do("wait 6");
+		Vector3 At(string name) => Scene.Find(name).transform.position;
+		foreach (var n in new[] { "Letalo", "SecondaryPointer", "PrimaryPointer" })
+		{
+			var t = Scene.Find(n).transform;
+			t.position = new Vector3(t.position.x, At("EnemyZeppelin").y - 4, t.position.z); // within the base's 10
+		}
+		var zeppelin = Scene.Get<enemyZeppelinScript>("EnemyZeppelin");
+		var rocketBase = Scene.Get<EnemyZeppelinRocketBaseScript>("ZeppelinRocketBase");
+		Scene.Get<Weapon1>("weapon1").enemyZeppelinHealth = 2; // nearly down
+		Player.Do("press Gun");
+		for (int i = 0; i < 100 && zeppelin.ZeppelinShotdown == 0; i++)
+		{
+			Player.Do(Hands.TouchAt(Vector3.Lerp(At("weapon1"), At("EnemyZeppelin"), 0.5f)));
+			Player.Do("wait 0.1");
+		}
+		Player.Do("release Gun");
+		Assert.Equal(1, rocketBase.EnemyZeppelinTurretBase);
+		int shots = rocketBase.ShotCounter;
+		Player.Do("touch 700 30");
+		Hands.WaitUntil(() => rocketBase.transform.position.y - At("Letalo").y > 10, 15);
+		Player.Do("wait 1");
+		Assert.Equal(1, rocketBase.EnemyZeppelinTurretBase);
+		Assert.Equal(shots, rocketBase.ShotCounter);
+	}
 }

@@ -17,6 +17,7 @@ public class EnemyTruckScript : MonoBehaviour
 		((Animation)wheelFront.GetComponent(typeof(Animation))).Play();
 		((Animation)wheelMid.GetComponent(typeof(Animation))).Play();
 		((Animation)wheelRear.GetComponent(typeof(Animation))).Play();
+		CancelInvoke("wheelBounce");
 		InvokeRepeating("wheelBounce", 0.1f, UnityEngine.Random.Range(0.5f, 3f));
 	}
 

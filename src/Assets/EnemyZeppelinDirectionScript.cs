@@ -30,6 +30,7 @@ public class EnemyZeppelinDirectionScript : MonoBehaviour
 	{
 		int num = 0;
 		int num2 = 0;
+		closeToPlane = 0;
 		if (!(xRandom <= 2f))
 		{
 			xRandom = UnityEngine.Random.Range(-1f, 2f);

@@ -234,6 +234,7 @@ public class Enemy1Script : MonoBehaviour
 
         CancelInvoke("Shooting");
         CancelInvoke("Shot");
+        ShotCounter1 = 0;
 		((EnemyPlaneBodyScript)EnemyPlaneBody.GetComponent(typeof(EnemyPlaneBodyScript))).StopSpin();
 		
 		onlyOnce = 1;
@@ -318,6 +319,7 @@ public class Enemy1Script : MonoBehaviour
 		
 		CancelInvoke("Shooting");
 		CancelInvoke ("Shot");
+		ShotCounter1 = 0;
 		((EnemyPlaneBodyScript)EnemyPlaneBody.GetComponent(typeof(EnemyPlaneBodyScript))).StopSpin();
 		
 		onlyOnce = 1;

@@ -184,39 +184,39 @@ public class EnemyStatsScript:MonoBehaviour {
 	
 	public virtual void  CheckDistance (){
 		Vector3 CamPos = MainCamera.transform.position;
-		if ((CamPos.x > 2600) && (Enemy1Level10Reached == 0)){
+		if ((CamPos.x > 2600) && (Enemy1Level10Reached == 0) && (Enemy1Level9Reached == 1)){
 			Enemy1Level10();
 			Enemy1Level10Reached = 1;
 		}
-		if ((CamPos.x > 2300) && (Enemy1Level9Reached == 0)){
+		if ((CamPos.x > 2300) && (Enemy1Level9Reached == 0) && (Enemy1Level8Reached == 1)){
 			Enemy1Level9();
 			Enemy1Level9Reached = 1;
 		}
-		if ((CamPos.x > 2100) && (Enemy1Level8Reached == 0)){
+		if ((CamPos.x > 2100) && (Enemy1Level8Reached == 0) && (Enemy1Level7Reached == 1)){
 			Enemy1Level8();
 			Enemy1Level8Reached = 1;
 		}
-		if ((CamPos.x > 1900) && (Enemy1Level7Reached == 0)){
+		if ((CamPos.x > 1900) && (Enemy1Level7Reached == 0) && (Enemy1Level6Reached == 1)){
 			Enemy1Level7();
 			Enemy1Level7Reached = 1;
 		}
-		if ((CamPos.x > 1500) && (Enemy1Level6Reached == 0)){
+		if ((CamPos.x > 1500) && (Enemy1Level6Reached == 0) && (Enemy1Level5Reached == 1)){
 			Enemy1Level6();
 			Enemy1Level6Reached = 1;
 		}
-		if ((CamPos.x > 1200) && (Enemy1Level5Reached == 0)){
+		if ((CamPos.x > 1200) && (Enemy1Level5Reached == 0) && (Enemy1Level4Reached == 1)){
 			Enemy1Level5();
 			Enemy1Level5Reached = 1;
 		}
-		if ((CamPos.x > 800) && (Enemy1Level4Reached == 0)){
+		if ((CamPos.x > 800) && (Enemy1Level4Reached == 0) && (Enemy1Level3Reached == 1)){
 			Enemy1Level4();
 			Enemy1Level4Reached = 1;
 		}
-		if ((CamPos.x > 600) && (Enemy1Level3Reached == 0)){
+		if ((CamPos.x > 600) && (Enemy1Level3Reached == 0) && (Enemy1Level2Reached == 1)){
 			Enemy1Level3();
 			Enemy1Level3Reached = 1;
 		}
-		if ((CamPos.x > 400) && (Enemy1Level2Reached == 0)){
+		if ((CamPos.x > 400) && (Enemy1Level2Reached == 0) && (Enemy1Level1Reached == 1)){
 			Enemy1Level2();
 			Enemy1Level2Reached = 1;
 		}	
@@ -225,39 +225,39 @@ public class EnemyStatsScript:MonoBehaviour {
 			Enemy1Level1Reached = 1;
 		}
 			
-		if ((CamPos.x > 2500) && (EnemyTruckLevel10Reached == 0)){
+		if ((CamPos.x > 2500) && (EnemyTruckLevel10Reached == 0) && (EnemyTruckLevel9Reached == 1)){
 			EnemyTruckLevel10();
 			EnemyTruckLevel10Reached = 1;
 		}
-		if ((CamPos.x > 2300) && (EnemyTruckLevel9Reached == 0)){
+		if ((CamPos.x > 2300) && (EnemyTruckLevel9Reached == 0) && (EnemyTruckLevel8Reached == 1)){
 			EnemyTruckLevel9();
 			EnemyTruckLevel9Reached = 1;
 		}
-		if ((CamPos.x > 2100) && (EnemyTruckLevel8Reached == 0)){
+		if ((CamPos.x > 2100) && (EnemyTruckLevel8Reached == 0) && (EnemyTruckLevel7Reached == 1)){
 			EnemyTruckLevel8();
 			EnemyTruckLevel8Reached = 1;
 		}
-		if ((CamPos.x > 1500) && (EnemyTruckLevel7Reached == 0)){
+		if ((CamPos.x > 1500) && (EnemyTruckLevel7Reached == 0) && (EnemyTruckLevel6Reached == 1)){
 			EnemyTruckLevel7();
 			EnemyTruckLevel7Reached = 1;
 		}
-		if ((CamPos.x > 1300) && (EnemyTruckLevel6Reached == 0)){
+		if ((CamPos.x > 1300) && (EnemyTruckLevel6Reached == 0) && (EnemyTruckLevel5Reached == 1)){
 			EnemyTruckLevel6();
 			EnemyTruckLevel6Reached = 1;
 		}
-		if ((CamPos.x > 1000) && (EnemyTruckLevel5Reached == 0)){
+		if ((CamPos.x > 1000) && (EnemyTruckLevel5Reached == 0) && (EnemyTruckLevel4Reached == 1)){
 			EnemyTruckLevel5();
 			EnemyTruckLevel5Reached = 1;
 		}
-		if ((CamPos.x > 700) && (EnemyTruckLevel4Reached == 0)){
+		if ((CamPos.x > 700) && (EnemyTruckLevel4Reached == 0) && (EnemyTruckLevel3Reached == 1)){
 			EnemyTruckLevel4();
 			EnemyTruckLevel4Reached = 1;
 		}
-		if ((CamPos.x > 500) && (EnemyTruckLevel3Reached == 0)){
+		if ((CamPos.x > 500) && (EnemyTruckLevel3Reached == 0) && (EnemyTruckLevel2Reached == 1)){
 			EnemyTruckLevel3();
 			EnemyTruckLevel3Reached = 1;
 		}
-		if ((CamPos.x > 300) && (EnemyTruckLevel2Reached == 0)){
+		if ((CamPos.x > 300) && (EnemyTruckLevel2Reached == 0) && (EnemyTruckLevel1Reached == 1)){
 			EnemyTruckLevel2();
 			EnemyTruckLevel2Reached = 1;
 		}	
@@ -266,39 +266,39 @@ public class EnemyStatsScript:MonoBehaviour {
 			EnemyTruckLevel1Reached = 1;
 		}
 		
-		if ((CamPos.x > 2600) && (EnemyWhiteTruckLevel10Reached == 0)){
+		if ((CamPos.x > 2600) && (EnemyWhiteTruckLevel10Reached == 0) && (EnemyWhiteTruckLevel9Reached == 1)){
 			EnemyWhiteTruckLevel10();
 			EnemyWhiteTruckLevel10Reached = 1;
 		}
-		if ((CamPos.x > 2500) && (EnemyWhiteTruckLevel9Reached == 0)){
+		if ((CamPos.x > 2500) && (EnemyWhiteTruckLevel9Reached == 0) && (EnemyWhiteTruckLevel8Reached == 1)){
 			EnemyWhiteTruckLevel9();
 			EnemyWhiteTruckLevel9Reached = 1;
 		}
-		if ((CamPos.x > 2400) && (EnemyWhiteTruckLevel8Reached == 0)){
+		if ((CamPos.x > 2400) && (EnemyWhiteTruckLevel8Reached == 0) && (EnemyWhiteTruckLevel7Reached == 1)){
 			EnemyWhiteTruckLevel8();
 			EnemyWhiteTruckLevel8Reached = 1;
 		}
-		if ((CamPos.x > 2300) && (EnemyWhiteTruckLevel7Reached == 0)){
+		if ((CamPos.x > 2300) && (EnemyWhiteTruckLevel7Reached == 0) && (EnemyWhiteTruckLevel6Reached == 1)){
 			EnemyWhiteTruckLevel7();
 			EnemyWhiteTruckLevel7Reached = 1;
 		}
-		if ((CamPos.x > 2200) && (EnemyWhiteTruckLevel6Reached == 0)){
+		if ((CamPos.x > 2200) && (EnemyWhiteTruckLevel6Reached == 0) && (EnemyWhiteTruckLevel5Reached == 1)){
 			EnemyWhiteTruckLevel6();
 			EnemyWhiteTruckLevel6Reached = 1;
 		}
-		if ((CamPos.x > 2100) && (EnemyWhiteTruckLevel5Reached == 0)){
+		if ((CamPos.x > 2100) && (EnemyWhiteTruckLevel5Reached == 0) && (EnemyWhiteTruckLevel4Reached == 1)){
 			EnemyWhiteTruckLevel5();
 			EnemyWhiteTruckLevel5Reached = 1;
 		}
-		if ((CamPos.x > 1300) && (EnemyWhiteTruckLevel4Reached == 0)){
+		if ((CamPos.x > 1300) && (EnemyWhiteTruckLevel4Reached == 0) && (EnemyWhiteTruckLevel3Reached == 1)){
 			EnemyWhiteTruckLevel4();
 			EnemyWhiteTruckLevel4Reached = 1;
 		}
-		if ((CamPos.x > 1200) && (EnemyWhiteTruckLevel3Reached == 0)){
+		if ((CamPos.x > 1200) && (EnemyWhiteTruckLevel3Reached == 0) && (EnemyWhiteTruckLevel2Reached == 1)){
 			EnemyWhiteTruckLevel3();
 			EnemyWhiteTruckLevel3Reached = 1;
 		}
-		if ((CamPos.x > 1100) && (EnemyWhiteTruckLevel2Reached == 0)){
+		if ((CamPos.x > 1100) && (EnemyWhiteTruckLevel2Reached == 0) && (EnemyWhiteTruckLevel1Reached == 1)){
 			EnemyWhiteTruckLevel2();
 			EnemyWhiteTruckLevel2Reached = 1;
 		}	
@@ -307,39 +307,39 @@ public class EnemyStatsScript:MonoBehaviour {
 			EnemyWhiteTruckLevel1Reached = 1;
 		}
 		
-		if ((CamPos.x > 2600) && (EnemyZeppelinLevel10Reached == 0)){
+		if ((CamPos.x > 2600) && (EnemyZeppelinLevel10Reached == 0) && (EnemyZeppelinLevel9Reached == 1)){
 			EnemyZeppelinLevel10();
 			EnemyZeppelinLevel10Reached = 1;
 		}
-		if ((CamPos.x > 2300) && (EnemyZeppelinLevel9Reached == 0)){
+		if ((CamPos.x > 2300) && (EnemyZeppelinLevel9Reached == 0) && (EnemyZeppelinLevel8Reached == 1)){
 			EnemyZeppelinLevel9();
 			EnemyZeppelinLevel9Reached = 1;
 		}
-		if ((CamPos.x > 2100) && (EnemyZeppelinLevel8Reached == 0)){
+		if ((CamPos.x > 2100) && (EnemyZeppelinLevel8Reached == 0) && (EnemyZeppelinLevel7Reached == 1)){
 			EnemyZeppelinLevel8();
 			EnemyZeppelinLevel8Reached = 1;
 		}
-		if ((CamPos.x > 1900) && (EnemyZeppelinLevel7Reached == 0)){
+		if ((CamPos.x > 1900) && (EnemyZeppelinLevel7Reached == 0) && (EnemyZeppelinLevel6Reached == 1)){
 			EnemyZeppelinLevel7();
 			EnemyZeppelinLevel7Reached = 1;
 		}
-		if ((CamPos.x > 1700) && (EnemyZeppelinLevel6Reached == 0)){
+		if ((CamPos.x > 1700) && (EnemyZeppelinLevel6Reached == 0) && (EnemyZeppelinLevel5Reached == 1)){
 			EnemyZeppelinLevel6();
 			EnemyZeppelinLevel6Reached = 1;
 		}
-		if ((CamPos.x > 1400) && (EnemyZeppelinLevel5Reached == 0)){
+		if ((CamPos.x > 1400) && (EnemyZeppelinLevel5Reached == 0) && (EnemyZeppelinLevel4Reached == 1)){
 			EnemyZeppelinLevel5();
 			EnemyZeppelinLevel5Reached = 1;
 		}
-		if ((CamPos.x > 1100) && (EnemyZeppelinLevel4Reached == 0)){
+		if ((CamPos.x > 1100) && (EnemyZeppelinLevel4Reached == 0) && (EnemyZeppelinLevel3Reached == 1)){
 			EnemyZeppelinLevel4();
 			EnemyZeppelinLevel4Reached = 1;
 		}
-		if ((CamPos.x > 800) && (EnemyZeppelinLevel3Reached == 0)){
+		if ((CamPos.x > 800) && (EnemyZeppelinLevel3Reached == 0) && (EnemyZeppelinLevel2Reached == 1)){
 			EnemyZeppelinLevel3();
 			EnemyZeppelinLevel3Reached = 1;
 		}
-		if ((CamPos.x > 500) && (EnemyZeppelinLevel2Reached == 0)){
+		if ((CamPos.x > 500) && (EnemyZeppelinLevel2Reached == 0) && (EnemyZeppelinLevel1Reached == 1)){
 			EnemyZeppelinLevel2();
 			EnemyZeppelinLevel2Reached = 1;
 		}	
@@ -348,39 +348,39 @@ public class EnemyStatsScript:MonoBehaviour {
 			EnemyZeppelinLevel1Reached = 1;
 		}
 		
-		if ((CamPos.x > 2800) && (EnemyFlakCannonLevel10Reached == 0)){
+		if ((CamPos.x > 2800) && (EnemyFlakCannonLevel10Reached == 0) && (EnemyFlakCannonLevel9Reached == 1)){
 			EnemyFlakCannonLevel10();
 			EnemyFlakCannonLevel10Reached = 1;
 		}
-		if ((CamPos.x > 2600) && (EnemyFlakCannonLevel9Reached == 0)){
+		if ((CamPos.x > 2600) && (EnemyFlakCannonLevel9Reached == 0) && (EnemyFlakCannonLevel8Reached == 1)){
 			EnemyFlakCannonLevel9();
 			EnemyFlakCannonLevel9Reached = 1;
 		}
-		if ((CamPos.x > 2400) && (EnemyFlakCannonLevel8Reached == 0)){
+		if ((CamPos.x > 2400) && (EnemyFlakCannonLevel8Reached == 0) && (EnemyFlakCannonLevel7Reached == 1)){
 			EnemyFlakCannonLevel8();
 			EnemyFlakCannonLevel8Reached = 1;
 		}
-		if ((CamPos.x > 2200) && (EnemyFlakCannonLevel7Reached == 0)){
+		if ((CamPos.x > 2200) && (EnemyFlakCannonLevel7Reached == 0) && (EnemyFlakCannonLevel6Reached == 1)){
 			EnemyFlakCannonLevel7();
 			EnemyFlakCannonLevel7Reached = 1;
 		}
-		if ((CamPos.x > 1500) && (EnemyFlakCannonLevel6Reached == 0)){
+		if ((CamPos.x > 1500) && (EnemyFlakCannonLevel6Reached == 0) && (EnemyFlakCannonLevel5Reached == 1)){
 			EnemyFlakCannonLevel6();
 			EnemyFlakCannonLevel6Reached = 1;
 		}
-		if ((CamPos.x > 1300) && (EnemyFlakCannonLevel5Reached == 0)){
+		if ((CamPos.x > 1300) && (EnemyFlakCannonLevel5Reached == 0) && (EnemyFlakCannonLevel4Reached == 1)){
 			EnemyFlakCannonLevel5();
 			EnemyFlakCannonLevel5Reached = 1;
 		}
-		if ((CamPos.x > 1100) && (EnemyFlakCannonLevel4Reached == 0)){
+		if ((CamPos.x > 1100) && (EnemyFlakCannonLevel4Reached == 0) && (EnemyFlakCannonLevel3Reached == 1)){
 			EnemyFlakCannonLevel4();
 			EnemyFlakCannonLevel4Reached = 1;
 		}
-		if ((CamPos.x > 900) && (EnemyFlakCannonLevel3Reached == 0)){
+		if ((CamPos.x > 900) && (EnemyFlakCannonLevel3Reached == 0) && (EnemyFlakCannonLevel2Reached == 1)){
 			EnemyFlakCannonLevel3();
 			EnemyFlakCannonLevel3Reached = 1;
 		}
-		if ((CamPos.x > 700) && (EnemyFlakCannonLevel2Reached == 0)){
+		if ((CamPos.x > 700) && (EnemyFlakCannonLevel2Reached == 0) && (EnemyFlakCannonLevel1Reached == 1)){
 			EnemyFlakCannonLevel2();
 			EnemyFlakCannonLevel2Reached = 1;
 		}	
@@ -654,7 +654,7 @@ public class EnemyStatsScript:MonoBehaviour {
 		weapon1.GetComponent<Weapon1>().EnemyWhiteTruckHealthUpgradeSet(EnemyWhiteTruckHealth);
 		EnemyWhiteTruck.GetComponent<EnemyWhiteTruckScript>().Upgrade();
 			//upgrade buy Price for Scrap parts				
-		var ResourcePrice = 5;
+		var ResourcePrice = 130;
 			//upgrade buy Price for money		
 		var MoneyPrice = 360;
 		PlayerStats.GetComponent<PlayerStatsScript>().EnemyWhiteTruckLevelUpgrade(ResourcePrice,MoneyPrice);

@@ -23,7 +23,7 @@ public class EnemyZeppelinRocketBaseScript : MonoBehaviour {
     
     public virtual void CheckDistance() {
         var EnemyZeppelinDistance = Letalo.transform.position;
-        if (((transform.position.y - EnemyZeppelinDistance.y) > 10) && (OnlyOnce == 0)) {
+        if (((transform.position.y - EnemyZeppelinDistance.y) > 10) && (OnlyOnce == 0) && (EnemyZeppelinTurretBase == 0)) {
             StartShooting();
             OnlyOnce = 1;
         }

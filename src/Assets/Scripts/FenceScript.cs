@@ -91,6 +91,7 @@ public class FenceScript : MonoBehaviour
 		endReached = 0;
 		FenceEnd.transform.renderer.enabled = false;
 		NothingMoves = 1;
+		OnlyOnce = 0;
 		OnlyOnce1 = 0;
 		OnlyOnce2 = 0;
 		Invoke("StartMoving", 3);

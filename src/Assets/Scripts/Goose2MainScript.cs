@@ -93,7 +93,7 @@ public class Goose2MainScript : MonoBehaviour
 		var num = Vector3.Distance(vector, transform.position);
 		var vector2 = LetaloPoint.transform.position;
 		var num2 = Vector3.Distance(vector2, transform.position);
-		GooseSoundSource.volume = (15 - num) / 30;
+		if (CanSound != 2) GooseSoundSource.volume = (15 - num) / 30;
 		if (num < 1 || num2 < 1.5f)
 		{
 			if (Panic == 0)

@@ -17,7 +17,7 @@ public class enemyTruckWheelBounce : MonoBehaviour
     {
         if (startBouncing == 1)
         {
-            if (topReached == 0)
+            if (topReached == 0 && bottomReached == 0)
             {
                 if ((transform.position.y) <= 0.85f)
                 {

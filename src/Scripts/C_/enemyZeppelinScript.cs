@@ -233,6 +233,7 @@ public class enemyZeppelinScript : MonoBehaviour
         ((EnemyZeppelinRocketHolderScript)ZeppelinRocketHolder.GetComponent(typeof(EnemyZeppelinRocketHolderScript))).EnemyZeppelinRocketHolderStart();
 
         int effectiveZRotationTarget = 0;
+        ZRotation = 0;
         Quaternion transRot = transform.rotation;
         Vector3 euler = transRot.eulerAngles;
         euler.z = effectiveZRotationTarget;
@@ -330,6 +331,7 @@ public class enemyZeppelinScript : MonoBehaviour
         Fire2Anim.GetComponent<ParticleEmitter>().ClearParticles();
 
         int effectiveZRotationTarget = 0;
+        ZRotation = 0;
         Quaternion transRot = transform.rotation;
         Vector3 euler = transRot.eulerAngles;
         euler.z = effectiveZRotationTarget;

@@ -107,7 +107,8 @@ public class GooseMainScript : MonoBehaviour
 		float area = Vector3.Distance(area1, transform.position);
 		
 		//Change goose sound volume with distance
-		GooseSoundSource.volume = (15-DistanceFromLetalo)/30;
+		if(CanSound!=2)
+			GooseSoundSource.volume = (15-DistanceFromLetalo)/30;
 		
 		//Reset game to start
 		//When goose pass left 8 orto on scala
@@ -253,6 +254,12 @@ public class GooseMainScript : MonoBehaviour
          c.enabled = true;
 		}
 		CanBeHit = 0;
+		if(CanSound==1)
+		{
+			GooseSoundSource.volume = 1f;
+			CancelInvoke("GooseSound");
+			InvokeRepeating("GooseSound",Random.Range(1f,4f),Random.Range(4f,8f));
+		}
 	}
 	
 	//When player get the ploggers, then goose die
