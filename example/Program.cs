@@ -37,9 +37,9 @@ public static class Player
 			case "wait" when w.Length == 2 && float.TryParse(w[1], NumberStyles.Float, inv, out f):
 				Host.Run(f);
 				return "";
-			case "touch" when w.Length == 3:
+			case "touch" when w.Length == 3 && float.TryParse(w[1], NumberStyles.Float, inv, out f) && float.TryParse(w[2], NumberStyles.Float, inv, out var g):
 				Host.Touches.Clear();
-				Host.Touches.Add(new Vector2(float.Parse(w[1], inv), float.Parse(w[2], inv)));
+				Host.Touches.Add(new Vector2(f, g));
 				Host.Frame();
 				return "";
 			case "lift":

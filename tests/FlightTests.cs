@@ -23,9 +23,10 @@ public class FlightTests
 		Assert.Contains("buttons: Gun", screen);
 		Assert.Contains("hud: fuel", screen);
 		Assert.True(At("Letalo").y > 3 && Scene.Get<LetaloScript>("Letalo").XSpeedLetalo > 1);
-		Assert.Equal(At("Letalo").x + 5.7f, At("Main Camera").x, 1);
+		Assert.Equal(At("Letalo").x + 6.03f, At("Main Camera").x, 1); // 5 x the 800x480 aspect, less 2.3
 		var map = Scene.Find("LetaloImage").transform.localPosition.y;
 
+		Assert.Equal("unknown command: touch a b", Player.Do("touch a b"));
 		Player.Do("touch 700 440");
 		var y = At("Letalo").y;
 		Player.Do("wait 2");

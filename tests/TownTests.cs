@@ -16,12 +16,14 @@ public class TownTests
 		}
 	}
 
-	// a saved game with the top plane health and these machine-gun levels, a flight, climbed, moved on to the town
-	static void IntoTown(Vector3 gunLevels)
+	// a saved game with the top plane health and these machine-gun levels (and rockets and bombs bought), a flight, climbed, moved on to the town
+	static void IntoTown(Vector3 gunLevels, float bombs = 0)
 	{
 		Player.Start();
 		Scene.Find("AirplaneSaveLoad").transform.position = new Vector3(25, 1, 1);
 		Scene.Find("MachineGunSaveLoad").transform.position = gunLevels;
+		Scene.Find("RocketsSaveLoad").transform.localScale = new Vector3(bombs, 0, 1);
+		Scene.Find("BombsSaveLoad").transform.localScale = new Vector3(bombs, 1, 1);
 		Player.Do("wait 2");
 		Player.Do("click Play");
 		Player.Do("wait 5");
@@ -121,5 +123,21 @@ public class TownTests
 		Assert.Equal(2000, Scene.Get<PlayerMoneyScript>("PlayerStats").EnemyBuildingThisGame);
 		Assert.InRange(w.tankGarageHealth, 1, 499);
 		Assert.True(Scene.Get<Renderer>("TankGarageHealthIndicator").enabled);
+	}
+
+	[Fact]
+	public void ABombThatDestroysAFactoryStillHurtsTheTankGarageBesideIt()
+	{
+		IntoTown(new Vector3(1, 1, 1), 1);
+		var w = Scene.Get<Weapon1>("weapon1");
+		Player.Do(Hands.TouchAt(new Vector3(Camera.main.transform.position.x + 6, 9, 11)));
+		Player.Do("click BombDoor");
+		Hands.WaitUntil(() => X("Factory1") - X("Letalo") < 9, 10);
+		w.factory1Health = 100; // nearly down
+		Player.Do("press Rocket");
+		Player.Do("release Rocket");
+		Hands.WaitUntil(() => GameObject.Find("Bomb(Clone)") == null, 3);
+		Assert.Equal(0, w.Factory1Ready);
+		Assert.InRange(w.tankGarageHealth, 1, 499);
 	}
 }

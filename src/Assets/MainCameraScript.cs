@@ -382,7 +382,7 @@ public void FixedUpdate () {
 		}
 		
 		Vector3 cameraPosition = transform.position;
-		cameraPosition.x = Letalo.transform.position.x + 10*Screen.width/(2*Screen.height) - 2.3f - ChangeOfView;
+		cameraPosition.x = Letalo.transform.position.x + 10f*Screen.width/(2*Screen.height) - 2.3f - ChangeOfView;
 		transform.position = cameraPosition;
 		
 	

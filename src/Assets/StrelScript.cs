@@ -282,10 +282,12 @@ public class PrimaryPointer : MonoBehaviour {
 	public void BombingInProgress () {
 		bombingInProgress = 1;
 		CancelInvoke("streljanje");
+		CancelInvoke("streljanjeRaket1");
 	}
 	
 	public void BombingNotInProgress () {
 		bombingInProgress = 0;
+		CancelInvoke("Bombing");
 	}
 	
 	public void OutOfBomb () {

@@ -98,6 +98,7 @@ public class RocketScript2 : MonoBehaviour
             expl.GetComponent<RocketExplosionScript>().GrassHit();
             a = 0;
             b = 1;
+            RocketLaunchAudio.Stop();
         }
     }
 

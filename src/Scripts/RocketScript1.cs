@@ -115,6 +115,7 @@ float i=-3;
       			s.GrassHit(); 
 			a=0;
 			b=1;
+			RocketLaunchAudio.Stop();
 		}
 		
 	}

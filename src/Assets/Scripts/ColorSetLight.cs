@@ -30,6 +30,8 @@ public class ColorSetLight : MonoBehaviour
 		if (colorArr.Length == 0)
 		{
 			Debug.Log("Warning, no colors are defined in the array");
+			enabled = false;
+			return;
 		}
 		_colorIndex = 0;
 		_repeatSwitch = repeatSwitchEvery;

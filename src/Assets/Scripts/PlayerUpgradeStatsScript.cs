@@ -1450,8 +1450,8 @@ public class PlayerUpgradeStatsScript : MonoBehaviour {
 			float AlphaLevelIncrease5=0.75f;
 			float AlphaLevelIncrease6=0.7f;
 			RocketTrackerLevel=0;
-			int RocketTrackerLevelIncrease1=5;
-			int RocketTrackerLevelIncrease2=7;
+			int RocketTrackerLevelIncrease1=4;
+			int RocketTrackerLevelIncrease2=6;
 			int RocketTrackerLevelIncrease3=10;
 			if (radarLevelSelected==1) {
 				AlphaLevel=AlphaLevelIncrease1;
@@ -1493,7 +1493,7 @@ public class PlayerUpgradeStatsScript : MonoBehaviour {
 			((Text)RadarImprovementText.GetComponent(typeof(Text))).text = "Increased cloud transparency";
 			if (radarLevelSelected==5)((Text)RadarImprovementText.GetComponent(typeof(Text))).text = "Increased cloud transparency \nRocket tracker";
 			if (radarLevelSelected>5)((Text)RadarImprovementText.GetComponent(typeof(Text))).text = "Increased cloud transparency \nImproved rocket tracker";
-			if (radarLevelSelected==6)((Text)RadarImprovementText.GetComponent(typeof(Text))).text = "Increased cloud transparency \nImproved rocket tracker \nZeppelin rocket tracker";
+			if (radarLevelSelected==7)((Text)RadarImprovementText.GetComponent(typeof(Text))).text = "Increased cloud transparency \nImproved rocket tracker \nZeppelin rocket tracker";
 			UpgradeStats();
 			Save();
 		}

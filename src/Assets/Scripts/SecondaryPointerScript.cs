@@ -292,6 +292,7 @@ public class SecondaryPointerScript : MonoBehaviour {
 	
 	public virtual void NotOutOfFuel() {
 		OutOfFuel1 = 0;
+		LetaloSpeedUpgradeSet = LetaloSpeedUpgrade;
 		slerpSpeed = 0.05f * LetaloSpeedUpgradeSet;
 	}
 	

@@ -439,6 +439,7 @@ public class Weapon1 : MonoBehaviour
 				((AirportScript)(object)Airport.GetComponent(typeof(AirportScript))).Destroyed();
 				((AirportHealthIndicatorScript)(object)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportDestroyed();
 				AirportResetHealth();
+				AirportReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -454,6 +455,7 @@ public class Weapon1 : MonoBehaviour
 				((ArmoryScript)(object)Armory.GetComponent(typeof(ArmoryScript))).Destroyed();
 				((ArmoryHealthIndicatorScript)(object)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryDestroyed();
 				ArmoryResetHealth();
+				ArmoryReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -469,6 +471,7 @@ public class Weapon1 : MonoBehaviour
 				((TankGarageScript)(object)TankGarage.GetComponent(typeof(TankGarageScript))).Destroyed();
 				((TankGarageHealthIndicatorScript)(object)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageDestroyed();
 				TankGarageResetHealth();
+				TankGarageReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -484,6 +487,7 @@ public class Weapon1 : MonoBehaviour
 				((FuelStorageScript)(object)FuelStorage.GetComponent(typeof(FuelStorageScript))).Destroyed();
 				((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageDestroyed();
 				FuelStorageResetHealth();
+				FuelStorageReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -499,6 +503,7 @@ public class Weapon1 : MonoBehaviour
 				((Factory1Script)(object)Factory1.GetComponent(typeof(Factory1Script))).Destroyed();
 				((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Destroyed();
 				Factory1ResetHealth();
+				Factory1Ready = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -514,6 +519,7 @@ public class Weapon1 : MonoBehaviour
 				((Factory2Script)(object)Factory2.GetComponent(typeof(Factory2Script))).Destroyed();
 				((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Destroyed();
 				Factory2ResetHealth();
+				Factory2Ready = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -529,6 +535,7 @@ public class Weapon1 : MonoBehaviour
 				((Factory3Script)(object)Factory3.GetComponent(typeof(Factory3Script))).Destroyed();
 				((Factory3HealthIndicatorScript)(object)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Destroyed();
 				Factory3ResetHealth();
+				Factory3Ready = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
 				BuidlingAudioSource.Play();
 			}
@@ -990,6 +997,7 @@ public class Weapon1 : MonoBehaviour
 				((EnemyWhiteTruckHealthIndicatorScript)(object)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckWeapon1Hit((object)enemyWhiteTruckHealth);
 			}
 		}
+		destroyed = 0;
 		if (!(truckDistance > 12f) && TruckReady == 1)
 		{
 			if (!(enemyTruckHealth > (12f - truckDistance) / 12f * bombDamage))
@@ -1007,6 +1015,7 @@ public class Weapon1 : MonoBehaviour
 				((EnemyTruckHealthIndicatorScript)(object)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckWeapon1Hit((object)enemyTruckHealth);
 			}
 		}
+		destroyed = 0;
 		if (!(flakCannonDistance > 12f) && FlakCannonReady == 1)
 		{
 			if (!(enemyFlakCannonHealth > (12f - flakCannonDistance) / 12f * bombDamage))
@@ -1024,6 +1033,7 @@ public class Weapon1 : MonoBehaviour
 				((EnemyFlakCannonHealthIndicatorScript)(object)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonWeapon1Hit((object)enemyFlakCannonHealth);
 			}
 		}
+		destroyed = 0;
 		if (!(airportDistance > 12f) && AirportReady == 1)
 		{
 			if (!(airportHealth > (12f - airportDistance) / 12f * bombDamage))
@@ -1042,6 +1052,7 @@ public class Weapon1 : MonoBehaviour
 				((AirportHealthIndicatorScript)(object)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportWeapon1Hit((object)airportHealth);
 			}
 		}
+		destroyed = 0;
 		if (!(armoryDistance > 12f) && ArmoryReady == 1)
 		{
 			if (!(armoryHealth > (12f - armoryDistance) / 12f * bombDamage))
@@ -1060,6 +1071,7 @@ public class Weapon1 : MonoBehaviour
 				((ArmoryHealthIndicatorScript)(object)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryWeapon1Hit((object)armoryHealth);
 			}
 		}
+		destroyed = 0;
 		if (!(tankGarageDistance > 12f) && TankGarageReady == 1)
 		{
 			if (!(tankGarageHealth > (12f - tankGarageDistance) / 12f * bombDamage))
@@ -1078,6 +1090,7 @@ public class Weapon1 : MonoBehaviour
 				((TankGarageHealthIndicatorScript)(object)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageWeapon1Hit((object)tankGarageHealth);
 			}
 		}
+		destroyed = 0;
 		if (!(fuelStorageDistance > 12f) && FuelStorageReady == 1)
 		{
 			if (!(fuelStorageHealth > (12f - fuelStorageDistance) / 12f * bombDamage))
@@ -1096,6 +1109,7 @@ public class Weapon1 : MonoBehaviour
 				((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageWeapon1Hit((object)fuelStorageHealth);
 			}
 		}
+		destroyed = 0;
 		if (!(factory1Distance > 12f) && Factory1Ready == 1)
 		{
 			if (!(factory1Health > (12f - factory1Distance) / 12f * bombDamage))
@@ -1114,6 +1128,7 @@ public class Weapon1 : MonoBehaviour
 				((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Weapon1Hit((object)factory1Health);
 			}
 		}
+		destroyed = 0;
 		if (!(factory2Distance > 12f) && Factory2Ready == 1)
 		{
 			if (!(factory2Health > (12f - factory2Distance) / 12f * bombDamage))
@@ -1132,6 +1147,7 @@ public class Weapon1 : MonoBehaviour
 				((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Weapon1Hit((object)factory2Health);
 			}
 		}
+		destroyed = 0;
 		if (!(factory3Distance > 12f) && Factory3Ready == 1)
 		{
 			if (!(factory3Health > (12f - factory3Distance) / 12f * bombDamage))
