@@ -96,7 +96,7 @@ public class BombScript : MonoBehaviour
 		{
 			num = -0.99f;
 		}
-		transform.localRotation = Quaternion.Euler(-(180 * Mathf.Asin(num)) / 3.1415927f, transform.localRotation.eulerAngles.y, transform.localRotation.eulerAngles.z);
+		transform.localRotation = Quaternion.Euler(-(180 * Mathf.Asin(num)) / Mathf.PI, transform.localRotation.eulerAngles.y, transform.localRotation.eulerAngles.z);
 	}
 
 	public virtual void BombNumber(object BombNr)

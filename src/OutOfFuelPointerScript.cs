@@ -98,7 +98,7 @@ public class OutOfFuelPointerScript : MonoBehaviour {
     if (!(slope > -1)) {
       slope = -0.99f;
     }
-    Angle = 180 * Mathf.Asin(slope) / 3.1415927f;
+    Angle = 180 * Mathf.Asin(slope) / Mathf.PI;
     if (float.IsNaN(Angle)) {
       Angle = -85;
     }

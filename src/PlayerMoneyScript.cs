@@ -233,35 +233,35 @@ public class PlayerMoneyScript : MonoBehaviour
         var savedAttemptNr = attemptNr;
         Vector3 statsPosition = StatsSaveLoad.transform.position;
         statsPosition.y = ((float)savedAttemptNr);
-        ((Transform)StatsSaveLoad.transform).position = statsPosition;
+        StatsSaveLoad.transform.position = statsPosition;
         var saveFlag = 1;
         Vector3 controlPosition = SaveControl.transform.position;
         controlPosition.x = ((float)saveFlag);
-        ((Transform)SaveControl.transform).position = controlPosition;
+        SaveControl.transform.position = controlPosition;
         var aircraftDestroyed = Enemy1Destroyed;
         Vector3 aircraftPosition = EnemyStatsSaveLoad.transform.position;
         aircraftPosition.x = ((float)aircraftDestroyed);
-        ((Transform)EnemyStatsSaveLoad.transform).position = aircraftPosition;
+        EnemyStatsSaveLoad.transform.position = aircraftPosition;
         var truckDestroyed = EnemyTruckDestroyed;
         Vector3 truckPosition = EnemyStatsSaveLoad.transform.position;
         truckPosition.y = ((float)truckDestroyed);
-        ((Transform)EnemyStatsSaveLoad.transform).position = truckPosition;
+        EnemyStatsSaveLoad.transform.position = truckPosition;
         var whiteTruckDestroyed = EnemyWhiteTruckDestroyed;
         Vector3 whiteTruckPosition = EnemyStatsSaveLoad.transform.position;
         whiteTruckPosition.z = ((float)whiteTruckDestroyed);
-        ((Transform)EnemyStatsSaveLoad.transform).position = whiteTruckPosition;
+        EnemyStatsSaveLoad.transform.position = whiteTruckPosition;
         var zeppelinDestroyed = EnemyZeppelinDestroyed;
         Vector3 zeppelinScale = EnemyStatsSaveLoad.transform.localScale;
         zeppelinScale.x = ((float)zeppelinDestroyed);
-        ((Transform)EnemyStatsSaveLoad.transform).localScale = zeppelinScale;
+        EnemyStatsSaveLoad.transform.localScale = zeppelinScale;
         var flakCannonDestroyed = EnemyFlakCannonDestroyed;
         Vector3 flakCannonScale = EnemyStatsSaveLoad.transform.localScale;
         flakCannonScale.y = ((float)flakCannonDestroyed);
-        ((Transform)EnemyStatsSaveLoad.transform).localScale = flakCannonScale;
+        EnemyStatsSaveLoad.transform.localScale = flakCannonScale;
         var buildingDestroyed = EnemyBuildingDestroyed;
         Vector3 buildingScale = EnemyStatsSaveLoad.transform.localScale;
         buildingScale.z = ((float)buildingDestroyed);
-        ((Transform)EnemyStatsSaveLoad.transform).localScale = buildingScale;
+        EnemyStatsSaveLoad.transform.localScale = buildingScale;
     }
 
     public virtual void Load()
@@ -301,7 +301,7 @@ public class PlayerMoneyScript : MonoBehaviour
             var bestAttempt = BestAttemptNr;
             Vector3 bestPosition = StatsSaveLoad.transform.position;
             bestPosition.z = ((float)bestAttempt);
-            ((Transform)StatsSaveLoad.transform).position = bestPosition;
+            StatsSaveLoad.transform.position = bestPosition;
             ((BestResultScript)BestResult.GetComponent(typeof(BestResultScript))).SetBestScore();
         }
         DistanceTravelled = Mathf.Round(Letalo.transform.position.x / 2);

@@ -166,8 +166,8 @@ public class SecondaryPointerScript : MonoBehaviour {
 	}
 	
 	public virtual void RemoveGameBehaviour() {
-		((Renderer)((Component)RedDot.transform).renderer).enabled = false;
-		((Renderer)((Component)PrimaryPointerCrosshair.transform).renderer).enabled = false;
+		RedDot.transform.renderer.enabled = false;
+		PrimaryPointerCrosshair.transform.renderer.enabled = false;
 		slerpSpeed = 0.05f * LetaloSpeedUpgradeSet;
 	}
 	
@@ -240,7 +240,7 @@ public class SecondaryPointerScript : MonoBehaviour {
 	
 	public virtual void ManualControl() {
 		a = 1;
-		((Renderer)((Component)PrimaryPointerCrosshair.transform).renderer).enabled = true;
+		PrimaryPointerCrosshair.transform.renderer.enabled = true;
 		Indicators.SetActive(true);
 		FireButtons.SetActive(true);
 		if (rocketEnabled == 1) {

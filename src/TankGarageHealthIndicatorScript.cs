@@ -15,7 +15,7 @@ public class TankGarageHealthIndicatorScript : MonoBehaviour {
 	public GameObject PlayerStats;
 	
 	public virtual void TankGarageWeapon1Hit(object tankGarageHealth) {
-		((Renderer)this.renderer).enabled = true;
+		renderer.enabled = true;
 		TankGarageHealth = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(tankGarageHealth);
 		float num = (TankGarageHealth / TankGarageHealthStart) * 0.3f;
 		Vector3 vector = transform.localScale;
@@ -28,13 +28,13 @@ public class TankGarageHealthIndicatorScript : MonoBehaviour {
 	}
 	
 	public virtual void TankGarageDestroyed() {
-		((Renderer)this.renderer).enabled = false;
+		renderer.enabled = false;
 		TankGarageHealth = TankGarageHealthStart;
 		((PlayerMoneyScript)PlayerStats.GetComponent(typeof(PlayerMoneyScript))).EnemyBuildingMoney();
 	}
 	
 	public virtual void TankGarageRestart() {
-		((Renderer)this.renderer).enabled = false;
+		renderer.enabled = false;
 		TankGarageHealth = TankGarageHealthStart;
 	}
 

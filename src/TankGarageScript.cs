@@ -19,7 +19,7 @@ public class TankGarageScript : MonoBehaviour {
 	public GameObject Explosion;
 	
 	public virtual void Destroyed() {
-		((Renderer)((Component)transform).renderer).material.mainTexture = TankGarageDestroyed;
+		renderer.material.mainTexture = TankGarageDestroyed;
 		FireExplosion1.particleEmitter.emit = true;
 		FireExplosion2.particleEmitter.emit = true;
 		Smoke.particleEmitter.emit = true;
@@ -31,7 +31,7 @@ public class TankGarageScript : MonoBehaviour {
 	}
 	
 	public virtual void Return() {
-		((Renderer)((Component)transform).renderer).material.mainTexture = TankGarage;
+		renderer.material.mainTexture = TankGarage;
 		Smoke.particleEmitter.emit = false;
 		BoxCollider[] colliders = gameObject.GetComponents<BoxCollider>();
 		foreach (BoxCollider c in colliders)

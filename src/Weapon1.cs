@@ -191,7 +191,7 @@ public class Weapon1 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		lineRenderer = (LineRenderer)(object)gameObject.GetComponent(typeof(LineRenderer));
+		lineRenderer = (LineRenderer)gameObject.GetComponent(typeof(LineRenderer));
 		lineRenderer.material = new Material(Shader.Find("Particles/Additive"));
 		WhiteTruckReady = 1;
 		TruckReady = 1;
@@ -203,14 +203,14 @@ public class Weapon1 : MonoBehaviour
 		Factory1Ready = 1;
 		Factory2Ready = 1;
 		Factory3Ready = 1;
-		MachineGunAudio = (AudioSource)(object)gameObject.GetComponent(typeof(AudioSource));
+		MachineGunAudio = (AudioSource)gameObject.GetComponent(typeof(AudioSource));
 	}
 
 	public virtual void Update()
 	{
-		Vector3 position = ((Transform)(object)SecondaryPointer.GetComponent(typeof(Transform))).position;
+		Vector3 position = ((Transform)SecondaryPointer.GetComponent(typeof(Transform))).position;
 		TargetTransform = new Vector3(position.x, position.y, 11f);
-		OriginTransform = new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y, 11f);
+		OriginTransform = new Vector3(transform.position.x, transform.position.y, 11f);
 		SmerStrela = TargetTransform - OriginTransform;
 	}
 
@@ -218,191 +218,191 @@ public class Weapon1 : MonoBehaviour
 	{
 		airportHealthStart = RuntimeServices.UnboxSingle(BuildingHealth);
 		airportHealth = airportHealthStart;
-		((AirportHealthIndicatorScript)(object)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportHealthSet((object)airportHealthStart);
+		((AirportHealthIndicatorScript)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportHealthSet(airportHealthStart);
 	}
 
 	public virtual void AirportResetHealth()
 	{
 		airportHealth = airportHealthStart;
-		((AirportHealthIndicatorScript)(object)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportRestart();
+		((AirportHealthIndicatorScript)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportRestart();
 	}
 
 	public virtual void ArmoryHealthSet(object BuildingHealth)
 	{
 		armoryHealthStart = RuntimeServices.UnboxSingle(BuildingHealth);
 		armoryHealth = armoryHealthStart;
-		((ArmoryHealthIndicatorScript)(object)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryHealthSet((object)armoryHealthStart);
+		((ArmoryHealthIndicatorScript)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryHealthSet(armoryHealthStart);
 	}
 
 	public virtual void ArmoryResetHealth()
 	{
 		armoryHealth = armoryHealthStart;
-		((ArmoryHealthIndicatorScript)(object)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryRestart();
+		((ArmoryHealthIndicatorScript)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryRestart();
 	}
 
 	public virtual void TankGarageHealthSet(object BuildingHealth)
 	{
 		tankGarageHealthStart = RuntimeServices.UnboxSingle(BuildingHealth);
 		tankGarageHealth = tankGarageHealthStart;
-		((TankGarageHealthIndicatorScript)(object)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageHealthSet((object)tankGarageHealthStart);
+		((TankGarageHealthIndicatorScript)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageHealthSet(tankGarageHealthStart);
 	}
 
 	public virtual void TankGarageResetHealth()
 	{
 		tankGarageHealth = tankGarageHealthStart;
-		((TankGarageHealthIndicatorScript)(object)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageRestart();
+		((TankGarageHealthIndicatorScript)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageRestart();
 	}
 
 	public virtual void FuelStorageHealthSet(object BuildingHealth)
 	{
 		fuelStorageHealthStart = RuntimeServices.UnboxSingle(BuildingHealth);
 		fuelStorageHealth = fuelStorageHealthStart;
-		((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageHealthSet((object)fuelStorageHealthStart);
+		((FuelStorageHealthIndicatorScript)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageHealthSet(fuelStorageHealthStart);
 	}
 
 	public virtual void FuelStorageResetHealth()
 	{
 		fuelStorageHealth = fuelStorageHealthStart;
-		((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageRestart();
+		((FuelStorageHealthIndicatorScript)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageRestart();
 	}
 
 	public virtual void Factory1HealthSet(object BuildingHealth)
 	{
 		factory1HealthStart = RuntimeServices.UnboxSingle(BuildingHealth);
 		factory1Health = factory1HealthStart;
-		((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1HealthSet((object)factory1HealthStart);
+		((Factory1HealthIndicatorScript)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1HealthSet(factory1HealthStart);
 	}
 
 	public virtual void Factory1ResetHealth()
 	{
 		factory1Health = factory1HealthStart;
-		((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Restart();
+		((Factory1HealthIndicatorScript)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Restart();
 	}
 
 	public virtual void Factory2HealthSet(object BuildingHealth)
 	{
 		factory2HealthStart = RuntimeServices.UnboxSingle(BuildingHealth);
 		factory2Health = factory2HealthStart;
-		((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2HealthSet((object)factory2HealthStart);
+		((Factory2HealthIndicatorScript)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2HealthSet(factory2HealthStart);
 	}
 
 	public virtual void Factory2ResetHealth()
 	{
 		factory2Health = factory2HealthStart;
-		((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Restart();
+		((Factory2HealthIndicatorScript)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Restart();
 	}
 
 	public virtual void Factory3HealthSet(object BuildingHealth)
 	{
 		factory3HealthStart = RuntimeServices.UnboxSingle(BuildingHealth);
 		factory3Health = factory3HealthStart;
-		((Factory3HealthIndicatorScript)(object)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3HealthSet((object)factory3HealthStart);
+		((Factory3HealthIndicatorScript)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3HealthSet(factory3HealthStart);
 	}
 
 	public virtual void Factory3ResetHealth()
 	{
 		factory3Health = factory3HealthStart;
-		((Factory3HealthIndicatorScript)(object)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Restart();
+		((Factory3HealthIndicatorScript)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Restart();
 	}
 
 	public virtual void EnemyPlaneHealthUpgradeSet(object Enemy1Health)
 	{
 		EnemyPlane1HealthStart = RuntimeServices.UnboxSingle(Enemy1Health);
-		((Enemy1HealthIndicatorScript)(object)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).EnemyPlaneHealthSet((object)EnemyPlane1HealthStart);
+		((Enemy1HealthIndicatorScript)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).EnemyPlaneHealthSet(EnemyPlane1HealthStart);
 	}
 
 	public virtual void EnemyPlaneHealthSet(object Enemy1Health)
 	{
 		EnemyPlane1HealthStart = RuntimeServices.UnboxSingle(Enemy1Health);
 		EnemyPlane1Health = EnemyPlane1HealthStart;
-		((Enemy1HealthIndicatorScript)(object)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).EnemyPlaneHealthSet((object)EnemyPlane1HealthStart);
+		((Enemy1HealthIndicatorScript)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).EnemyPlaneHealthSet(EnemyPlane1HealthStart);
 	}
 
 	public virtual void EnemyPlaneResetHealth()
 	{
 		EnemyPlane1Health = EnemyPlane1HealthStart;
-		((Enemy1HealthIndicatorScript)(object)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).Enemy1Restart();
+		((Enemy1HealthIndicatorScript)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).Enemy1Restart();
 	}
 
 	public virtual void EnemyZeppelinHealthUpgradeSet(object EnemyZeppelinHealth)
 	{
 		enemyZeppelinHealthStart = RuntimeServices.UnboxSingle(EnemyZeppelinHealth);
-		((EnemyZeppelinHealthIndicatorScript)(object)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinHealthSet((object)enemyZeppelinHealthStart);
+		((EnemyZeppelinHealthIndicatorScript)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinHealthSet(enemyZeppelinHealthStart);
 	}
 
 	public virtual void EnemyZeppelinHealthSet(object EnemyZeppelinHealth)
 	{
 		enemyZeppelinHealthStart = RuntimeServices.UnboxSingle(EnemyZeppelinHealth);
 		enemyZeppelinHealth = enemyZeppelinHealthStart;
-		((EnemyZeppelinHealthIndicatorScript)(object)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinHealthSet((object)enemyZeppelinHealthStart);
+		((EnemyZeppelinHealthIndicatorScript)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinHealthSet(enemyZeppelinHealthStart);
 	}
 
 	public virtual void EnemyZeppelinResetHealth()
 	{
 		enemyZeppelinHealth = enemyZeppelinHealthStart;
-		((EnemyZeppelinHealthIndicatorScript)(object)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinRestart();
+		((EnemyZeppelinHealthIndicatorScript)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinRestart();
 	}
 
 	public virtual void EnemyTruckHealthUpgradeSet(object EnemyTruckHealth)
 	{
 		enemyTruckHealthStart = RuntimeServices.UnboxSingle(EnemyTruckHealth);
-		((EnemyTruckHealthIndicatorScript)(object)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckHealthSet((object)enemyTruckHealthStart);
+		((EnemyTruckHealthIndicatorScript)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckHealthSet(enemyTruckHealthStart);
 	}
 
 	public virtual void EnemyTruckHealthSet(object EnemyTruckHealth)
 	{
 		enemyTruckHealthStart = RuntimeServices.UnboxSingle(EnemyTruckHealth);
 		enemyTruckHealth = enemyTruckHealthStart;
-		((EnemyTruckHealthIndicatorScript)(object)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckHealthSet((object)enemyTruckHealthStart);
+		((EnemyTruckHealthIndicatorScript)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckHealthSet(enemyTruckHealthStart);
 	}
 
 	public virtual void EnemyTruckResetHealth()
 	{
 		enemyTruckHealth = enemyTruckHealthStart;
-		((EnemyTruckHealthIndicatorScript)(object)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckRestart();
+		((EnemyTruckHealthIndicatorScript)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckRestart();
 	}
 
 	public virtual void EnemyWhiteTruckHealthUpgradeSet(object EnemyWhiteTruckHealth)
 	{
 		enemyWhiteTruckHealthStart = RuntimeServices.UnboxSingle(EnemyWhiteTruckHealth);
-		((EnemyWhiteTruckHealthIndicatorScript)(object)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckHealthSet((object)enemyWhiteTruckHealthStart);
+		((EnemyWhiteTruckHealthIndicatorScript)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckHealthSet(enemyWhiteTruckHealthStart);
 	}
 
 	public virtual void EnemyWhiteTruckHealthSet(object EnemyWhiteTruckHealth)
 	{
 		enemyWhiteTruckHealthStart = RuntimeServices.UnboxSingle(EnemyWhiteTruckHealth);
 		enemyWhiteTruckHealth = enemyWhiteTruckHealthStart;
-		((EnemyWhiteTruckHealthIndicatorScript)(object)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckHealthSet((object)enemyWhiteTruckHealthStart);
+		((EnemyWhiteTruckHealthIndicatorScript)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckHealthSet(enemyWhiteTruckHealthStart);
 	}
 
 	public virtual void EnemyWhiteTruckResetHealth()
 	{
 		enemyWhiteTruckHealth = enemyWhiteTruckHealthStart;
-		((EnemyWhiteTruckHealthIndicatorScript)(object)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckRestart();
+		((EnemyWhiteTruckHealthIndicatorScript)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckRestart();
 	}
 
 	public virtual void EnemyFlakCannonHealthUpgradeSet(object EnemyFlakCannonHealth)
 	{
 		enemyFlakCannonHealthStart = RuntimeServices.UnboxSingle(EnemyFlakCannonHealth);
-		((EnemyFlakCannonHealthIndicatorScript)(object)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonHealthSet((object)enemyFlakCannonHealthStart);
+		((EnemyFlakCannonHealthIndicatorScript)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonHealthSet(enemyFlakCannonHealthStart);
 	}
 
 	public virtual void EnemyFlakCannonHealthSet(object EnemyFlakCannonHealth)
 	{
 		enemyFlakCannonHealthStart = RuntimeServices.UnboxSingle(EnemyFlakCannonHealth);
 		enemyFlakCannonHealth = enemyFlakCannonHealthStart;
-		((EnemyFlakCannonHealthIndicatorScript)(object)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonHealthSet((object)enemyFlakCannonHealthStart);
+		((EnemyFlakCannonHealthIndicatorScript)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonHealthSet(enemyFlakCannonHealthStart);
 	}
 
 	public virtual void EnemyFlakCannonResetHealth()
 	{
 		enemyFlakCannonHealth = enemyFlakCannonHealthStart;
-		((EnemyFlakCannonHealthIndicatorScript)(object)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonRestart();
+		((EnemyFlakCannonHealthIndicatorScript)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonRestart();
 	}
 
 	public virtual void Strel()
 	{
-		((PlayerStatsScript)(object)PlayerStats.GetComponent(typeof(PlayerStatsScript))).GunFired();
+		((PlayerStatsScript)PlayerStats.GetComponent(typeof(PlayerStatsScript))).GunFired();
 		Invoke("KillLine", 0.05f);
 		MachineGunAudio.Play();
 		RaycastHit hit = default(RaycastHit);
@@ -411,33 +411,33 @@ public class Weapon1 : MonoBehaviour
 			ShotSwitch++;
 			if (ShotSwitch % 2 == 0)
 			{
-				((Animation)(object)MuzzleFlare1.GetComponent(typeof(Animation))).Play();
-				lineRenderer.SetPosition(0, ((Transform)(object)MuzzleFlare1.GetComponent(typeof(Transform))).position);
+				((Animation)MuzzleFlare1.GetComponent(typeof(Animation))).Play();
+				lineRenderer.SetPosition(0, ((Transform)MuzzleFlare1.GetComponent(typeof(Transform))).position);
 				lineRenderer.SetPosition(1, hit.point);
 			}
 			if (ShotSwitch % 2 != 0)
 			{
-				((Animation)(object)MuzzleFlare2.GetComponent(typeof(Animation))).Play();
-				lineRenderer.SetPosition(0, ((Transform)(object)MuzzleFlare2.GetComponent(typeof(Transform))).position);
+				((Animation)MuzzleFlare2.GetComponent(typeof(Animation))).Play();
+				lineRenderer.SetPosition(0, ((Transform)MuzzleFlare2.GetComponent(typeof(Transform))).position);
 				lineRenderer.SetPosition(1, hit.point);
 			}
-			Debug.Log((object)hit.transform.name);
+			Debug.Log(hit.transform.name);
 			if (hit.transform.name == "grass")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 			}
 			if (hit.transform.name == "Airport")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				airportHealth -= weapon1Damage;
-				((AirportHealthIndicatorScript)(object)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportWeapon1Hit((object)airportHealth);
+				((AirportHealthIndicatorScript)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportWeapon1Hit(airportHealth);
 			}
 			if (!(airportHealth > 0f))
 			{
-				((AirportScript)(object)Airport.GetComponent(typeof(AirportScript))).Destroyed();
-				((AirportHealthIndicatorScript)(object)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportDestroyed();
+				((AirportScript)Airport.GetComponent(typeof(AirportScript))).Destroyed();
+				((AirportHealthIndicatorScript)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportDestroyed();
 				AirportResetHealth();
 				AirportReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -445,15 +445,15 @@ public class Weapon1 : MonoBehaviour
 			}
 			if (hit.transform.name == "Armory")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				armoryHealth -= weapon1Damage;
-				((ArmoryHealthIndicatorScript)(object)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryWeapon1Hit((object)armoryHealth);
+				((ArmoryHealthIndicatorScript)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryWeapon1Hit(armoryHealth);
 			}
 			if (!(armoryHealth > 0f))
 			{
-				((ArmoryScript)(object)Armory.GetComponent(typeof(ArmoryScript))).Destroyed();
-				((ArmoryHealthIndicatorScript)(object)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryDestroyed();
+				((ArmoryScript)Armory.GetComponent(typeof(ArmoryScript))).Destroyed();
+				((ArmoryHealthIndicatorScript)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryDestroyed();
 				ArmoryResetHealth();
 				ArmoryReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -461,15 +461,15 @@ public class Weapon1 : MonoBehaviour
 			}
 			if (hit.transform.name == "TankGarage")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				tankGarageHealth -= weapon1Damage;
-				((TankGarageHealthIndicatorScript)(object)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageWeapon1Hit((object)tankGarageHealth);
+				((TankGarageHealthIndicatorScript)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageWeapon1Hit(tankGarageHealth);
 			}
 			if (!(tankGarageHealth > 0f))
 			{
-				((TankGarageScript)(object)TankGarage.GetComponent(typeof(TankGarageScript))).Destroyed();
-				((TankGarageHealthIndicatorScript)(object)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageDestroyed();
+				((TankGarageScript)TankGarage.GetComponent(typeof(TankGarageScript))).Destroyed();
+				((TankGarageHealthIndicatorScript)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageDestroyed();
 				TankGarageResetHealth();
 				TankGarageReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -477,15 +477,15 @@ public class Weapon1 : MonoBehaviour
 			}
 			if (hit.transform.name == "FuelStorage")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				fuelStorageHealth -= weapon1Damage;
-				((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageWeapon1Hit((object)fuelStorageHealth);
+				((FuelStorageHealthIndicatorScript)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageWeapon1Hit(fuelStorageHealth);
 			}
 			if (!(fuelStorageHealth > 0f))
 			{
-				((FuelStorageScript)(object)FuelStorage.GetComponent(typeof(FuelStorageScript))).Destroyed();
-				((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageDestroyed();
+				((FuelStorageScript)FuelStorage.GetComponent(typeof(FuelStorageScript))).Destroyed();
+				((FuelStorageHealthIndicatorScript)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageDestroyed();
 				FuelStorageResetHealth();
 				FuelStorageReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -493,15 +493,15 @@ public class Weapon1 : MonoBehaviour
 			}
 			if (hit.transform.name == "Factory1")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				factory1Health -= weapon1Damage;
-				((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Weapon1Hit((object)factory1Health);
+				((Factory1HealthIndicatorScript)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Weapon1Hit(factory1Health);
 			}
 			if (!(factory1Health > 0f))
 			{
-				((Factory1Script)(object)Factory1.GetComponent(typeof(Factory1Script))).Destroyed();
-				((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Destroyed();
+				((Factory1Script)Factory1.GetComponent(typeof(Factory1Script))).Destroyed();
+				((Factory1HealthIndicatorScript)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Destroyed();
 				Factory1ResetHealth();
 				Factory1Ready = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -509,15 +509,15 @@ public class Weapon1 : MonoBehaviour
 			}
 			if (hit.transform.name == "Factory2")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				factory2Health -= weapon1Damage;
-				((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Weapon1Hit((object)factory2Health);
+				((Factory2HealthIndicatorScript)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Weapon1Hit(factory2Health);
 			}
 			if (!(factory2Health > 0f))
 			{
-				((Factory2Script)(object)Factory2.GetComponent(typeof(Factory2Script))).Destroyed();
-				((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Destroyed();
+				((Factory2Script)Factory2.GetComponent(typeof(Factory2Script))).Destroyed();
+				((Factory2HealthIndicatorScript)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Destroyed();
 				Factory2ResetHealth();
 				Factory2Ready = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -525,15 +525,15 @@ public class Weapon1 : MonoBehaviour
 			}
 			if (hit.transform.name == "Factory3")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				factory3Health -= weapon1Damage;
-				((Factory3HealthIndicatorScript)(object)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Weapon1Hit((object)factory3Health);
+				((Factory3HealthIndicatorScript)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Weapon1Hit(factory3Health);
 			}
 			if (!(factory3Health > 0f))
 			{
-				((Factory3Script)(object)Factory3.GetComponent(typeof(Factory3Script))).Destroyed();
-				((Factory3HealthIndicatorScript)(object)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Destroyed();
+				((Factory3Script)Factory3.GetComponent(typeof(Factory3Script))).Destroyed();
+				((Factory3HealthIndicatorScript)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Destroyed();
 				Factory3ResetHealth();
 				Factory3Ready = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -541,32 +541,32 @@ public class Weapon1 : MonoBehaviour
 			}
 			if (hit.transform.name == "Enemy1")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				EnemyPlane1Health -= weapon1Damage;
-				((Enemy1HealthIndicatorScript)(object)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).Enemy1Weapon1Hit(EnemyPlane1Health);
+				((Enemy1HealthIndicatorScript)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).Enemy1Weapon1Hit(EnemyPlane1Health);
 			}
 			if (!(EnemyPlane1Health > 0f))
 			{
-				((Enemy1Script)(object)Enemy1.GetComponent(typeof(Enemy1Script))).Shotdown();
-				((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
-				((Enemy1HealthIndicatorScript)(object)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).Enemy1Destroyed();
-				Object.Instantiate((Object)(object)explosion, hit.point, Quaternion.identity);
+				((Enemy1Script)Enemy1.GetComponent(typeof(Enemy1Script))).Shotdown();
+				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+				((Enemy1HealthIndicatorScript)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).Enemy1Destroyed();
+				Object.Instantiate(explosion, hit.point, Quaternion.identity);
 				EnemyPlaneResetHealth();
 			}
 			if (hit.transform.name == "EnemyZeppelin")
 			{
 				CancelInvoke("ZeppelinHealing");
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				enemyZeppelinHealth -= weapon1Damage;
-				((EnemyZeppelinHealthIndicatorScript)(object)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinWeapon1Hit((object)enemyZeppelinHealth);
+				((EnemyZeppelinHealthIndicatorScript)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinWeapon1Hit(enemyZeppelinHealth);
 				InvokeRepeating("ZeppelinHealing", 5f, 0.2f);
 			}
 			if (!(enemyZeppelinHealth > 0f))
 			{
 				CancelInvoke("ZeppelinHealing");
-				((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
 				float shiftedX = hit.point.x + 1f;
 				Vector3 shiftedPoint = hit.point;
 				shiftedPoint.x = shiftedX;
@@ -575,23 +575,23 @@ public class Weapon1 : MonoBehaviour
 				Vector3 loweredPoint = hit.point;
 				loweredPoint.y = loweredY;
 				hit.point = loweredPoint;
-				Object.Instantiate((Object)(object)explosion, hit.point, Quaternion.identity);
+				Object.Instantiate(explosion, hit.point, Quaternion.identity);
 				EnemyZeppelinResetHealth();
-				((enemyZeppelinScript)(object)EnemyZeppelin.GetComponent(typeof(enemyZeppelinScript))).EnemyZeppelinDestroy();
-				((EnemyZeppelinHealthIndicatorScript)(object)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinDestroyed();
+				((enemyZeppelinScript)EnemyZeppelin.GetComponent(typeof(enemyZeppelinScript))).EnemyZeppelinDestroy();
+				((EnemyZeppelinHealthIndicatorScript)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinDestroyed();
 				RocketExplosionAudio.clip = RocketExplosionClip[1];
 				RocketExplosionAudio.Play();
 			}
 			if (hit.transform.name == "EnemyTruck")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				enemyTruckHealth -= weapon1Damage;
-				((EnemyTruckHealthIndicatorScript)(object)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckWeapon1Hit((object)enemyTruckHealth);
+				((EnemyTruckHealthIndicatorScript)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckWeapon1Hit(enemyTruckHealth);
 			}
 			if (!(enemyTruckHealth > 0f))
 			{
-				((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
 				float shiftedX = hit.point.x + 1f;
 				Vector3 shiftedPoint = hit.point;
 				shiftedPoint.x = shiftedX;
@@ -600,10 +600,10 @@ public class Weapon1 : MonoBehaviour
 				Vector3 loweredPoint = hit.point;
 				loweredPoint.y = loweredY;
 				hit.point = loweredPoint;
-				Object.Instantiate((Object)(object)explosion, hit.point, Quaternion.identity);
+				Object.Instantiate(explosion, hit.point, Quaternion.identity);
 				EnemyTruckResetHealth();
-				((GroundEnemy1Script)(object)EnemyTruck.GetComponent(typeof(GroundEnemy1Script))).StopTheTruck();
-				((EnemyTruckHealthIndicatorScript)(object)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckDestroyed();
+				((GroundEnemy1Script)EnemyTruck.GetComponent(typeof(GroundEnemy1Script))).StopTheTruck();
+				((EnemyTruckHealthIndicatorScript)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckDestroyed();
 				TruckReady = 0;
 				RocketExplosionAudio.clip = RocketExplosionClip[1];
 				RocketExplosionAudio.Play();
@@ -614,14 +614,14 @@ public class Weapon1 : MonoBehaviour
 				Vector3 shiftedPoint = hit.point;
 				shiftedPoint.x = shiftedX;
 				hit.point = shiftedPoint;
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				enemyWhiteTruckHealth -= weapon1Damage;
-				((EnemyWhiteTruckHealthIndicatorScript)(object)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckWeapon1Hit((object)enemyWhiteTruckHealth);
+				((EnemyWhiteTruckHealthIndicatorScript)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckWeapon1Hit(enemyWhiteTruckHealth);
 			}
 			if (!(enemyWhiteTruckHealth > 0f))
 			{
-				((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
 				float shiftedX = hit.point.x + 1f;
 				Vector3 shiftedPoint = hit.point;
 				shiftedPoint.x = shiftedX;
@@ -630,24 +630,24 @@ public class Weapon1 : MonoBehaviour
 				Vector3 loweredPoint = hit.point;
 				loweredPoint.y = loweredY;
 				hit.point = loweredPoint;
-				Object.Instantiate((Object)(object)explosion, hit.point, Quaternion.identity);
+				Object.Instantiate(explosion, hit.point, Quaternion.identity);
 				EnemyWhiteTruckResetHealth();
-				((EnemyWhiteTruckScript)(object)EnemyWhiteTruck.GetComponent(typeof(EnemyWhiteTruckScript))).StopTheTruck();
-				((EnemyWhiteTruckHealthIndicatorScript)(object)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckDestroyed();
+				((EnemyWhiteTruckScript)EnemyWhiteTruck.GetComponent(typeof(EnemyWhiteTruckScript))).StopTheTruck();
+				((EnemyWhiteTruckHealthIndicatorScript)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckDestroyed();
 				WhiteTruckReady = 0;
 				RocketExplosionAudio.clip = RocketExplosionClip[1];
 				RocketExplosionAudio.Play();
 			}
 			if (hit.transform.name == "EnemyFlakCannon")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
 				enemyFlakCannonHealth -= weapon1Damage;
-				((EnemyFlakCannonHealthIndicatorScript)(object)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonWeapon1Hit((object)enemyFlakCannonHealth);
+				((EnemyFlakCannonHealthIndicatorScript)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonWeapon1Hit(enemyFlakCannonHealth);
 			}
 			if (!(enemyFlakCannonHealth > 0f))
 			{
-				((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
 				float shiftedX = hit.point.x + 0.2f;
 				Vector3 shiftedPoint = hit.point;
 				shiftedPoint.x = shiftedX;
@@ -656,32 +656,32 @@ public class Weapon1 : MonoBehaviour
 				Vector3 loweredPoint = hit.point;
 				loweredPoint.y = loweredY;
 				hit.point = loweredPoint;
-				Transform explosionTransform = (Transform)(object)Object.Instantiate((Object)(object)explosion.transform, hit.point, Quaternion.identity);
-				((Component)explosionTransform).transform.parent = (Transform)(object)EnemyFlakCannonBase.GetComponent(typeof(Transform));
-				((EnemyFlakCannonRotationScript)(object)EnemyFlakCannon.GetComponent(typeof(EnemyFlakCannonRotationScript))).Destroy();
+				Transform explosionTransform = (Transform)Object.Instantiate(explosion.transform, hit.point, Quaternion.identity);
+				explosionTransform.parent = (Transform)EnemyFlakCannonBase.GetComponent(typeof(Transform));
+				((EnemyFlakCannonRotationScript)EnemyFlakCannon.GetComponent(typeof(EnemyFlakCannonRotationScript))).Destroy();
 				EnemyFlakCannonResetHealth();
-				((EnemyFlakCannonHealthIndicatorScript)(object)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonDestroyed();
+				((EnemyFlakCannonHealthIndicatorScript)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonDestroyed();
 				FlakCannonReady = 0;
 				RocketExplosionAudio.clip = RocketExplosionClip[1];
 				RocketExplosionAudio.Play();
 			}
 			if (hit.transform.name == "GooseMain")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
-				((GooseMainScript)(object)GooseMain.GetComponent(typeof(GooseMainScript))).Hit();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
+				((GooseMainScript)GooseMain.GetComponent(typeof(GooseMainScript))).Hit();
 			}
 			if (hit.transform.name == "Goose1")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
-				((Goose1MainScript)(object)Goose1.GetComponent(typeof(Goose1MainScript))).Hit();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Goose1MainScript)Goose1.GetComponent(typeof(Goose1MainScript))).Hit();
 			}
 			if (hit.transform.name == "Goose2")
 			{
-				((Transform)(object)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
-				((Animation)(object)impactFlare.GetComponent(typeof(Animation))).Play();
-				((Goose2MainScript)(object)Goose2.GetComponent(typeof(Goose2MainScript))).Hit();
+				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
+				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
+				((Goose2MainScript)Goose2.GetComponent(typeof(Goose2MainScript))).Hit();
 			}
 		}
 	}
@@ -704,12 +704,12 @@ public class Weapon1 : MonoBehaviour
 		int destroyed = 0;
 		if (hitNr == 1 && !(rocketDamage < EnemyPlane1Health))
 		{
-			((Enemy1Script)(object)Enemy1.GetComponent(typeof(Enemy1Script))).Shotdown();
-			((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
-			((Enemy1HealthIndicatorScript)(object)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).Enemy1Destroyed();
+			((Enemy1Script)Enemy1.GetComponent(typeof(Enemy1Script))).Shotdown();
+			((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+			((Enemy1HealthIndicatorScript)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).Enemy1Destroyed();
 			EnemyPlaneResetHealth();
-			((RocketScript1)(object)Rocket1.GetComponent(typeof(RocketScript1))).Enemy1ShotDown();
-			((RocketScript2)(object)Rocket2.GetComponent(typeof(RocketScript2))).Enemy1ShotDown();
+			((RocketScript1)Rocket1.GetComponent(typeof(RocketScript1))).Enemy1ShotDown();
+			((RocketScript2)Rocket2.GetComponent(typeof(RocketScript2))).Enemy1ShotDown();
 			destroyed = 1;
 			RocketExplosionAudio.clip = RocketExplosionClip[1];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
@@ -718,7 +718,7 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 1 && !(rocketDamage > EnemyPlane1Health) && destroyed == 0)
 		{
 			EnemyPlane1Health -= rocketDamage;
-			((Enemy1HealthIndicatorScript)(object)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).Enemy1Weapon1Hit(EnemyPlane1Health);
+			((Enemy1HealthIndicatorScript)Enemy1HealthIndicator.GetComponent(typeof(Enemy1HealthIndicatorScript))).Enemy1Weapon1Hit(EnemyPlane1Health);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
@@ -726,9 +726,9 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 2 && !(rocketDamage < enemyZeppelinHealth))
 		{
 			CancelInvoke("ZeppelinHealing");
-			((enemyZeppelinScript)(object)EnemyZeppelin.GetComponent(typeof(enemyZeppelinScript))).EnemyZeppelinDestroy();
-			((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
-			((EnemyZeppelinHealthIndicatorScript)(object)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinDestroyed();
+			((enemyZeppelinScript)EnemyZeppelin.GetComponent(typeof(enemyZeppelinScript))).EnemyZeppelinDestroy();
+			((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+			((EnemyZeppelinHealthIndicatorScript)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinDestroyed();
 			EnemyZeppelinResetHealth();
 			RocketExplosionAudio.clip = RocketExplosionClip[1];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
@@ -739,7 +739,7 @@ public class Weapon1 : MonoBehaviour
 		{
 			CancelInvoke("ZeppelinHealing");
 			enemyZeppelinHealth -= rocketDamage;
-			((EnemyZeppelinHealthIndicatorScript)(object)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinWeapon1Hit((object)enemyZeppelinHealth);
+			((EnemyZeppelinHealthIndicatorScript)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinWeapon1Hit(enemyZeppelinHealth);
 			InvokeRepeating("ZeppelinHealing", 5f, 0.2f);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
@@ -747,12 +747,12 @@ public class Weapon1 : MonoBehaviour
 		}
 		if (hitNr == 3 && !(rocketDamage < enemyTruckHealth))
 		{
-			((GroundEnemy1Script)(object)EnemyTruck.GetComponent(typeof(GroundEnemy1Script))).StopTheTruck();
-			((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
-			((EnemyTruckHealthIndicatorScript)(object)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckDestroyed();
+			((GroundEnemy1Script)EnemyTruck.GetComponent(typeof(GroundEnemy1Script))).StopTheTruck();
+			((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+			((EnemyTruckHealthIndicatorScript)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckDestroyed();
 			EnemyTruckResetHealth();
-			((RocketScript1)(object)Rocket1.GetComponent(typeof(RocketScript1))).EnemyTruckShotDown();
-			((RocketScript2)(object)Rocket2.GetComponent(typeof(RocketScript2))).EnemyTruckShotDown();
+			((RocketScript1)Rocket1.GetComponent(typeof(RocketScript1))).EnemyTruckShotDown();
+			((RocketScript2)Rocket2.GetComponent(typeof(RocketScript2))).EnemyTruckShotDown();
 			destroyed = 1;
 			TruckReady = 0;
 			RocketExplosionAudio.clip = RocketExplosionClip[1];
@@ -762,19 +762,19 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 3 && !(rocketDamage > enemyTruckHealth) && destroyed == 0)
 		{
 			enemyTruckHealth -= rocketDamage;
-			((EnemyTruckHealthIndicatorScript)(object)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckWeapon1Hit((object)enemyTruckHealth);
+			((EnemyTruckHealthIndicatorScript)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckWeapon1Hit(enemyTruckHealth);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
 		}
 		if (hitNr == 4 && !(rocketDamage < enemyWhiteTruckHealth))
 		{
-			((EnemyWhiteTruckScript)(object)EnemyWhiteTruck.GetComponent(typeof(EnemyWhiteTruckScript))).StopTheTruck();
-			((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
-			((EnemyWhiteTruckHealthIndicatorScript)(object)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckDestroyed();
+			((EnemyWhiteTruckScript)EnemyWhiteTruck.GetComponent(typeof(EnemyWhiteTruckScript))).StopTheTruck();
+			((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+			((EnemyWhiteTruckHealthIndicatorScript)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckDestroyed();
 			EnemyWhiteTruckResetHealth();
-			((RocketScript1)(object)Rocket1.GetComponent(typeof(RocketScript1))).EnemyWhiteTruckShotDown();
-			((RocketScript2)(object)Rocket2.GetComponent(typeof(RocketScript2))).EnemyWhiteTruckShotDown();
+			((RocketScript1)Rocket1.GetComponent(typeof(RocketScript1))).EnemyWhiteTruckShotDown();
+			((RocketScript2)Rocket2.GetComponent(typeof(RocketScript2))).EnemyWhiteTruckShotDown();
 			WhiteTruckReady = 0;
 			destroyed = 1;
 			RocketExplosionAudio.clip = RocketExplosionClip[1];
@@ -783,19 +783,19 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 4 && !(rocketDamage > enemyWhiteTruckHealth) && destroyed == 0)
 		{
 			enemyWhiteTruckHealth -= rocketDamage;
-			((EnemyWhiteTruckHealthIndicatorScript)(object)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckWeapon1Hit((object)enemyWhiteTruckHealth);
+			((EnemyWhiteTruckHealthIndicatorScript)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckWeapon1Hit(enemyWhiteTruckHealth);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
 		}
 		if (hitNr == 5 && !(rocketDamage < enemyFlakCannonHealth))
 		{
-			((EnemyFlakCannonRotationScript)(object)EnemyFlakCannon.GetComponent(typeof(EnemyFlakCannonRotationScript))).Destroy();
-			((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
-			((EnemyFlakCannonHealthIndicatorScript)(object)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonDestroyed();
+			((EnemyFlakCannonRotationScript)EnemyFlakCannon.GetComponent(typeof(EnemyFlakCannonRotationScript))).Destroy();
+			((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+			((EnemyFlakCannonHealthIndicatorScript)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonDestroyed();
 			EnemyFlakCannonResetHealth();
-			((RocketScript1)(object)Rocket1.GetComponent(typeof(RocketScript1))).EnemyFlakCannonShotDown();
-			((RocketScript2)(object)Rocket2.GetComponent(typeof(RocketScript2))).EnemyFlakCannonShotDown();
+			((RocketScript1)Rocket1.GetComponent(typeof(RocketScript1))).EnemyFlakCannonShotDown();
+			((RocketScript2)Rocket2.GetComponent(typeof(RocketScript2))).EnemyFlakCannonShotDown();
 			destroyed = 1;
 			FlakCannonReady = 0;
 			RocketExplosionAudio.clip = RocketExplosionClip[1];
@@ -805,15 +805,15 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 5 && !(rocketDamage > enemyFlakCannonHealth) && destroyed == 0)
 		{
 			enemyFlakCannonHealth -= rocketDamage;
-			((EnemyFlakCannonHealthIndicatorScript)(object)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonWeapon1Hit((object)enemyFlakCannonHealth);
+			((EnemyFlakCannonHealthIndicatorScript)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonWeapon1Hit(enemyFlakCannonHealth);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
 		}
 		if (hitNr == 6 && !(rocketDamage < airportHealth))
 		{
-			((AirportScript)(object)Airport.GetComponent(typeof(AirportScript))).Destroyed();
-			((AirportHealthIndicatorScript)(object)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportDestroyed();
+			((AirportScript)Airport.GetComponent(typeof(AirportScript))).Destroyed();
+			((AirportHealthIndicatorScript)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportDestroyed();
 			AirportResetHealth();
 			destroyed = 1;
 			AirportReady = 0;
@@ -823,15 +823,15 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 6 && !(rocketDamage > airportHealth) && destroyed == 0)
 		{
 			airportHealth -= rocketDamage;
-			((AirportHealthIndicatorScript)(object)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportWeapon1Hit((object)airportHealth);
+			((AirportHealthIndicatorScript)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportWeapon1Hit(airportHealth);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
 		}
 		if (hitNr == 7 && !(rocketDamage < armoryHealth))
 		{
-			((ArmoryScript)(object)Armory.GetComponent(typeof(ArmoryScript))).Destroyed();
-			((ArmoryHealthIndicatorScript)(object)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryDestroyed();
+			((ArmoryScript)Armory.GetComponent(typeof(ArmoryScript))).Destroyed();
+			((ArmoryHealthIndicatorScript)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryDestroyed();
 			ArmoryResetHealth();
 			destroyed = 1;
 			ArmoryReady = 0;
@@ -841,15 +841,15 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 7 && !(rocketDamage > armoryHealth) && destroyed == 0)
 		{
 			armoryHealth -= rocketDamage;
-			((ArmoryHealthIndicatorScript)(object)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryWeapon1Hit((object)armoryHealth);
+			((ArmoryHealthIndicatorScript)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryWeapon1Hit(armoryHealth);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
 		}
 		if (hitNr == 8 && !(rocketDamage < tankGarageHealth))
 		{
-			((TankGarageScript)(object)TankGarage.GetComponent(typeof(TankGarageScript))).Destroyed();
-			((TankGarageHealthIndicatorScript)(object)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageDestroyed();
+			((TankGarageScript)TankGarage.GetComponent(typeof(TankGarageScript))).Destroyed();
+			((TankGarageHealthIndicatorScript)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageDestroyed();
 			TankGarageResetHealth();
 			destroyed = 1;
 			TankGarageReady = 0;
@@ -859,15 +859,15 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 8 && !(rocketDamage > tankGarageHealth) && destroyed == 0)
 		{
 			tankGarageHealth -= rocketDamage;
-			((TankGarageHealthIndicatorScript)(object)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageWeapon1Hit((object)tankGarageHealth);
+			((TankGarageHealthIndicatorScript)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageWeapon1Hit(tankGarageHealth);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
 		}
 		if (hitNr == 9 && !(rocketDamage < fuelStorageHealth))
 		{
-			((FuelStorageScript)(object)FuelStorage.GetComponent(typeof(FuelStorageScript))).Destroyed();
-			((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageDestroyed();
+			((FuelStorageScript)FuelStorage.GetComponent(typeof(FuelStorageScript))).Destroyed();
+			((FuelStorageHealthIndicatorScript)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageDestroyed();
 			FuelStorageResetHealth();
 			destroyed = 1;
 			FuelStorageReady = 0;
@@ -877,15 +877,15 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 9 && !(rocketDamage > fuelStorageHealth) && destroyed == 0)
 		{
 			fuelStorageHealth -= rocketDamage;
-			((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageWeapon1Hit((object)fuelStorageHealth);
+			((FuelStorageHealthIndicatorScript)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageWeapon1Hit(fuelStorageHealth);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
 		}
 		if (hitNr == 10 && !(rocketDamage < factory1Health))
 		{
-			((Factory1Script)(object)Factory1.GetComponent(typeof(Factory1Script))).Destroyed();
-			((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Destroyed();
+			((Factory1Script)Factory1.GetComponent(typeof(Factory1Script))).Destroyed();
+			((Factory1HealthIndicatorScript)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Destroyed();
 			Factory1ResetHealth();
 			destroyed = 1;
 			Factory1Ready = 0;
@@ -895,15 +895,15 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 10 && !(rocketDamage > factory1Health) && destroyed == 0)
 		{
 			factory1Health -= rocketDamage;
-			((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Weapon1Hit((object)factory1Health);
+			((Factory1HealthIndicatorScript)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Weapon1Hit(factory1Health);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
 		}
 		if (hitNr == 11 && !(rocketDamage < factory2Health))
 		{
-			((Factory2Script)(object)Factory2.GetComponent(typeof(Factory2Script))).Destroyed();
-			((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Destroyed();
+			((Factory2Script)Factory2.GetComponent(typeof(Factory2Script))).Destroyed();
+			((Factory2HealthIndicatorScript)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Destroyed();
 			Factory2ResetHealth();
 			destroyed = 1;
 			Factory2Ready = 0;
@@ -913,15 +913,15 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 11 && !(rocketDamage > factory2Health) && destroyed == 0)
 		{
 			factory2Health -= rocketDamage;
-			((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Weapon1Hit((object)factory2Health);
+			((Factory2HealthIndicatorScript)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Weapon1Hit(factory2Health);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
 		}
 		if (hitNr == 12 && !(rocketDamage < factory3Health))
 		{
-			((Factory3Script)(object)Factory3.GetComponent(typeof(Factory3Script))).Destroyed();
-			((Factory3HealthIndicatorScript)(object)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Destroyed();
+			((Factory3Script)Factory3.GetComponent(typeof(Factory3Script))).Destroyed();
+			((Factory3HealthIndicatorScript)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Destroyed();
 			Factory3ResetHealth();
 			destroyed = 1;
 			Factory3Ready = 0;
@@ -931,7 +931,7 @@ public class Weapon1 : MonoBehaviour
 		if (hitNr == 12 && !(rocketDamage > factory3Health) && destroyed == 0)
 		{
 			factory3Health -= rocketDamage;
-			((Factory3HealthIndicatorScript)(object)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Weapon1Hit((object)factory3Health);
+			((Factory3HealthIndicatorScript)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Weapon1Hit(factory3Health);
 			RocketExplosionAudio.clip = RocketExplosionClip[0];
 			RocketExplosionAudio.pitch = Random.Range(0.5f, 1.5f);
 			RocketExplosionAudio.Play();
@@ -943,7 +943,7 @@ public class Weapon1 : MonoBehaviour
 		if (!(enemyZeppelinHealth >= enemyZeppelinHealthStart))
 		{
 			enemyZeppelinHealth += 1f;
-			((EnemyZeppelinHealthIndicatorScript)(object)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinWeapon1Hit((object)enemyZeppelinHealth);
+			((EnemyZeppelinHealthIndicatorScript)EnemyZeppelinHealthIndicator.GetComponent(typeof(EnemyZeppelinHealthIndicatorScript))).EnemyZeppelinWeapon1Hit(enemyZeppelinHealth);
 		}
 		if (!(enemyZeppelinHealth < enemyZeppelinHealthStart))
 		{
@@ -954,12 +954,12 @@ public class Weapon1 : MonoBehaviour
 
 	public virtual void Strel1()
 	{
-		((RocketScript1)(object)Rocket1.GetComponent(typeof(RocketScript1))).Launch();
+		((RocketScript1)Rocket1.GetComponent(typeof(RocketScript1))).Launch();
 	}
 
 	public virtual void Strel2()
 	{
-		((RocketScript2)(object)Rocket2.GetComponent(typeof(RocketScript2))).Launch();
+		((RocketScript2)Rocket2.GetComponent(typeof(RocketScript2))).Launch();
 	}
 
 	public virtual void BombDamageSet(object BombDamageLevel)
@@ -984,17 +984,17 @@ public class Weapon1 : MonoBehaviour
 		{
 			if (!(enemyWhiteTruckHealth > (12f - whiteTruckDistance) / 12f * bombDamage))
 			{
-				((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
 				EnemyWhiteTruckResetHealth();
-				((EnemyWhiteTruckScript)(object)EnemyWhiteTruck.GetComponent(typeof(EnemyWhiteTruckScript))).StopTheTruck();
-				((EnemyWhiteTruckHealthIndicatorScript)(object)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckDestroyed();
+				((EnemyWhiteTruckScript)EnemyWhiteTruck.GetComponent(typeof(EnemyWhiteTruckScript))).StopTheTruck();
+				((EnemyWhiteTruckHealthIndicatorScript)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckDestroyed();
 				destroyed = 1;
 				WhiteTruckReady = 0;
 			}
 			if (!(enemyWhiteTruckHealth < (12f - whiteTruckDistance) / 12f * bombDamage) && destroyed == 0)
 			{
 				enemyWhiteTruckHealth -= (12f - whiteTruckDistance) / 12f * bombDamage;
-				((EnemyWhiteTruckHealthIndicatorScript)(object)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckWeapon1Hit((object)enemyWhiteTruckHealth);
+				((EnemyWhiteTruckHealthIndicatorScript)EnemyWhiteTruckHealthIndicator.GetComponent(typeof(EnemyWhiteTruckHealthIndicatorScript))).EnemyWhiteTruckWeapon1Hit(enemyWhiteTruckHealth);
 			}
 		}
 		destroyed = 0;
@@ -1002,17 +1002,17 @@ public class Weapon1 : MonoBehaviour
 		{
 			if (!(enemyTruckHealth > (12f - truckDistance) / 12f * bombDamage))
 			{
-				((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
 				EnemyTruckResetHealth();
-				((GroundEnemy1Script)(object)EnemyTruck.GetComponent(typeof(GroundEnemy1Script))).StopTheTruck();
-				((EnemyTruckHealthIndicatorScript)(object)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckDestroyed();
+				((GroundEnemy1Script)EnemyTruck.GetComponent(typeof(GroundEnemy1Script))).StopTheTruck();
+				((EnemyTruckHealthIndicatorScript)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckDestroyed();
 				destroyed = 1;
 				TruckReady = 0;
 			}
 			if (!(enemyTruckHealth < (12f - truckDistance) / 12f * bombDamage) && destroyed == 0)
 			{
 				enemyTruckHealth -= (12f - truckDistance) / 12f * bombDamage;
-				((EnemyTruckHealthIndicatorScript)(object)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckWeapon1Hit((object)enemyTruckHealth);
+				((EnemyTruckHealthIndicatorScript)EnemyTruckHealthIndicator.GetComponent(typeof(EnemyTruckHealthIndicatorScript))).EnemyTruckWeapon1Hit(enemyTruckHealth);
 			}
 		}
 		destroyed = 0;
@@ -1020,17 +1020,17 @@ public class Weapon1 : MonoBehaviour
 		{
 			if (!(enemyFlakCannonHealth > (12f - flakCannonDistance) / 12f * bombDamage))
 			{
-				((CrosshairTrackerScript)(object)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
+				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
 				EnemyFlakCannonResetHealth();
-				((EnemyFlakCannonRotationScript)(object)EnemyFlakCannon.GetComponent(typeof(EnemyFlakCannonRotationScript))).Destroy();
-				((EnemyFlakCannonHealthIndicatorScript)(object)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonDestroyed();
+				((EnemyFlakCannonRotationScript)EnemyFlakCannon.GetComponent(typeof(EnemyFlakCannonRotationScript))).Destroy();
+				((EnemyFlakCannonHealthIndicatorScript)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonDestroyed();
 				destroyed = 1;
 				FlakCannonReady = 0;
 			}
 			if (!(enemyFlakCannonHealth < (12f - flakCannonDistance) / 12f * bombDamage) && destroyed == 0)
 			{
 				enemyFlakCannonHealth -= (12f - flakCannonDistance) / 12f * bombDamage;
-				((EnemyFlakCannonHealthIndicatorScript)(object)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonWeapon1Hit((object)enemyFlakCannonHealth);
+				((EnemyFlakCannonHealthIndicatorScript)EnemyFlakCannonHealthIndicator.GetComponent(typeof(EnemyFlakCannonHealthIndicatorScript))).EnemyFlakCannonWeapon1Hit(enemyFlakCannonHealth);
 			}
 		}
 		destroyed = 0;
@@ -1039,8 +1039,8 @@ public class Weapon1 : MonoBehaviour
 			if (!(airportHealth > (12f - airportDistance) / 12f * bombDamage))
 			{
 				AirportResetHealth();
-				((AirportScript)(object)Airport.GetComponent(typeof(AirportScript))).Destroyed();
-				((AirportHealthIndicatorScript)(object)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportDestroyed();
+				((AirportScript)Airport.GetComponent(typeof(AirportScript))).Destroyed();
+				((AirportHealthIndicatorScript)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportDestroyed();
 				destroyed = 1;
 				AirportReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -1049,7 +1049,7 @@ public class Weapon1 : MonoBehaviour
 			if (!(airportHealth < (12f - airportDistance) / 12f * bombDamage) && destroyed == 0)
 			{
 				airportHealth -= (12f - airportDistance) / 12f * bombDamage;
-				((AirportHealthIndicatorScript)(object)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportWeapon1Hit((object)airportHealth);
+				((AirportHealthIndicatorScript)AirportHealthIndicator.GetComponent(typeof(AirportHealthIndicatorScript))).AirportWeapon1Hit(airportHealth);
 			}
 		}
 		destroyed = 0;
@@ -1058,8 +1058,8 @@ public class Weapon1 : MonoBehaviour
 			if (!(armoryHealth > (12f - armoryDistance) / 12f * bombDamage))
 			{
 				ArmoryResetHealth();
-				((ArmoryScript)(object)Armory.GetComponent(typeof(ArmoryScript))).Destroyed();
-				((ArmoryHealthIndicatorScript)(object)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryDestroyed();
+				((ArmoryScript)Armory.GetComponent(typeof(ArmoryScript))).Destroyed();
+				((ArmoryHealthIndicatorScript)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryDestroyed();
 				destroyed = 1;
 				ArmoryReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -1068,7 +1068,7 @@ public class Weapon1 : MonoBehaviour
 			if (!(armoryHealth < (12f - armoryDistance) / 12f * bombDamage) && destroyed == 0)
 			{
 				armoryHealth -= (12f - armoryDistance) / 12f * bombDamage;
-				((ArmoryHealthIndicatorScript)(object)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryWeapon1Hit((object)armoryHealth);
+				((ArmoryHealthIndicatorScript)ArmoryHealthIndicator.GetComponent(typeof(ArmoryHealthIndicatorScript))).ArmoryWeapon1Hit(armoryHealth);
 			}
 		}
 		destroyed = 0;
@@ -1077,8 +1077,8 @@ public class Weapon1 : MonoBehaviour
 			if (!(tankGarageHealth > (12f - tankGarageDistance) / 12f * bombDamage))
 			{
 				TankGarageResetHealth();
-				((TankGarageScript)(object)TankGarage.GetComponent(typeof(TankGarageScript))).Destroyed();
-				((TankGarageHealthIndicatorScript)(object)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageDestroyed();
+				((TankGarageScript)TankGarage.GetComponent(typeof(TankGarageScript))).Destroyed();
+				((TankGarageHealthIndicatorScript)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageDestroyed();
 				destroyed = 1;
 				TankGarageReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -1087,7 +1087,7 @@ public class Weapon1 : MonoBehaviour
 			if (!(tankGarageHealth < (12f - tankGarageDistance) / 12f * bombDamage) && destroyed == 0)
 			{
 				tankGarageHealth -= (12f - tankGarageDistance) / 12f * bombDamage;
-				((TankGarageHealthIndicatorScript)(object)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageWeapon1Hit((object)tankGarageHealth);
+				((TankGarageHealthIndicatorScript)TankGarageHealthIndicator.GetComponent(typeof(TankGarageHealthIndicatorScript))).TankGarageWeapon1Hit(tankGarageHealth);
 			}
 		}
 		destroyed = 0;
@@ -1096,8 +1096,8 @@ public class Weapon1 : MonoBehaviour
 			if (!(fuelStorageHealth > (12f - fuelStorageDistance) / 12f * bombDamage))
 			{
 				FuelStorageResetHealth();
-				((FuelStorageScript)(object)FuelStorage.GetComponent(typeof(FuelStorageScript))).Destroyed();
-				((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageDestroyed();
+				((FuelStorageScript)FuelStorage.GetComponent(typeof(FuelStorageScript))).Destroyed();
+				((FuelStorageHealthIndicatorScript)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageDestroyed();
 				destroyed = 1;
 				FuelStorageReady = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -1106,7 +1106,7 @@ public class Weapon1 : MonoBehaviour
 			if (!(fuelStorageHealth < (12f - fuelStorageDistance) / 12f * bombDamage) && destroyed == 0)
 			{
 				fuelStorageHealth -= (12f - fuelStorageDistance) / 12f * bombDamage;
-				((FuelStorageHealthIndicatorScript)(object)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageWeapon1Hit((object)fuelStorageHealth);
+				((FuelStorageHealthIndicatorScript)FuelStorageHealthIndicator.GetComponent(typeof(FuelStorageHealthIndicatorScript))).FuelStorageWeapon1Hit(fuelStorageHealth);
 			}
 		}
 		destroyed = 0;
@@ -1115,8 +1115,8 @@ public class Weapon1 : MonoBehaviour
 			if (!(factory1Health > (12f - factory1Distance) / 12f * bombDamage))
 			{
 				Factory1ResetHealth();
-				((Factory1Script)(object)Factory1.GetComponent(typeof(Factory1Script))).Destroyed();
-				((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Destroyed();
+				((Factory1Script)Factory1.GetComponent(typeof(Factory1Script))).Destroyed();
+				((Factory1HealthIndicatorScript)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Destroyed();
 				destroyed = 1;
 				Factory1Ready = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -1125,7 +1125,7 @@ public class Weapon1 : MonoBehaviour
 			if (!(factory1Health < (12f - factory1Distance) / 12f * bombDamage) && destroyed == 0)
 			{
 				factory1Health -= (12f - factory1Distance) / 12f * bombDamage;
-				((Factory1HealthIndicatorScript)(object)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Weapon1Hit((object)factory1Health);
+				((Factory1HealthIndicatorScript)Factory1HealthIndicator.GetComponent(typeof(Factory1HealthIndicatorScript))).Factory1Weapon1Hit(factory1Health);
 			}
 		}
 		destroyed = 0;
@@ -1134,8 +1134,8 @@ public class Weapon1 : MonoBehaviour
 			if (!(factory2Health > (12f - factory2Distance) / 12f * bombDamage))
 			{
 				Factory2ResetHealth();
-				((Factory2Script)(object)Factory2.GetComponent(typeof(Factory2Script))).Destroyed();
-				((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Destroyed();
+				((Factory2Script)Factory2.GetComponent(typeof(Factory2Script))).Destroyed();
+				((Factory2HealthIndicatorScript)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Destroyed();
 				destroyed = 1;
 				Factory2Ready = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -1144,7 +1144,7 @@ public class Weapon1 : MonoBehaviour
 			if (!(factory2Health < (12f - factory2Distance) / 12f * bombDamage) && destroyed == 0)
 			{
 				factory2Health -= (12f - factory2Distance) / 12f * bombDamage;
-				((Factory2HealthIndicatorScript)(object)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Weapon1Hit((object)factory2Health);
+				((Factory2HealthIndicatorScript)Factory2HealthIndicator.GetComponent(typeof(Factory2HealthIndicatorScript))).Factory2Weapon1Hit(factory2Health);
 			}
 		}
 		destroyed = 0;
@@ -1153,8 +1153,8 @@ public class Weapon1 : MonoBehaviour
 			if (!(factory3Health > (12f - factory3Distance) / 12f * bombDamage))
 			{
 				Factory3ResetHealth();
-				((Factory3Script)(object)Factory3.GetComponent(typeof(Factory3Script))).Destroyed();
-				((Factory3HealthIndicatorScript)(object)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Destroyed();
+				((Factory3Script)Factory3.GetComponent(typeof(Factory3Script))).Destroyed();
+				((Factory3HealthIndicatorScript)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Destroyed();
 				destroyed = 1;
 				Factory3Ready = 0;
 				BuidlingAudioSource.clip = BuildingExplosionClip[Random.Range(0, 2)];
@@ -1163,7 +1163,7 @@ public class Weapon1 : MonoBehaviour
 			if (!(factory3Health < (12f - factory3Distance) / 12f * bombDamage) && destroyed == 0)
 			{
 				factory3Health -= (12f - factory3Distance) / 12f * bombDamage;
-				((Factory3HealthIndicatorScript)(object)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Weapon1Hit((object)factory3Health);
+				((Factory3HealthIndicatorScript)Factory3HealthIndicator.GetComponent(typeof(Factory3HealthIndicatorScript))).Factory3Weapon1Hit(factory3Health);
 			}
 		}
 	}

@@ -202,6 +202,7 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public const float PI = 3.1415927f;
         public static float Abs(float f) { return Math.Abs(f); }
         public static float Asin(float f) { return (float)Math.Asin(f); }
         public static float Floor(float f) { return (float)Math.Floor(f); }
