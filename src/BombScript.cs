@@ -77,8 +77,6 @@ public class BombScript : MonoBehaviour
 		SecondaryPointer = GameObject.Find("SecondaryPointer");
 		BombManager = GameObject.Find("BombManager");
 		BombDoor2 = GameObject.Find("BombDoor2");
-		Vector3 vector = default(Vector3);
-		float num = default(float);
 		transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, 90, transform.rotation.eulerAngles.z);
 		transform.rotation = Quaternion.Euler(0, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z);
 		transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, 0);
@@ -86,17 +84,17 @@ public class BombScript : MonoBehaviour
 		((AudioSource)BombDoor2.GetComponent(typeof(AudioSource))).Play();
 		FallSpeed = 1;
 		BackSpeed = 0;
-		vector = SecondaryPointer.transform.position;
-		num = (vector.y - transform.position.y) / (vector.x - transform.position.x);
-		if (!(num < 1))
+		Vector3 pointerPosition = SecondaryPointer.transform.position;
+		float slope = (pointerPosition.y - transform.position.y) / (pointerPosition.x - transform.position.x);
+		if (!(slope < 1))
 		{
-			num = 0.99f;
+			slope = 0.99f;
 		}
-		if (!(num > -1))
+		if (!(slope > -1))
 		{
-			num = -0.99f;
+			slope = -0.99f;
 		}
-		transform.localRotation = Quaternion.Euler(-(180 * Mathf.Asin(num)) / Mathf.PI, transform.localRotation.eulerAngles.y, transform.localRotation.eulerAngles.z);
+		transform.localRotation = Quaternion.Euler(-(180 * Mathf.Asin(slope)) / Mathf.PI, transform.localRotation.eulerAngles.y, transform.localRotation.eulerAngles.z);
 	}
 
 	public virtual void BombNumber(object BombNr)
@@ -107,62 +105,62 @@ public class BombScript : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		Vector3 position = default(Vector3);
-		Vector3 position2 = default(Vector3);
-		Vector3 position3 = default(Vector3);
-		Vector3 position4 = default(Vector3);
-		Vector3 position5 = default(Vector3);
-		Vector3 position6 = default(Vector3);
-		Vector3 position7 = default(Vector3);
-		Vector3 position8 = default(Vector3);
-		Vector3 position9 = default(Vector3);
-		Vector3 position10 = default(Vector3);
-		Vector3 position11 = default(Vector3);
-		float num = default(float);
-		float num2 = default(float);
-		float num3 = default(float);
-		float num4 = default(float);
-		float num5 = default(float);
-		float num6 = default(float);
-		float num7 = default(float);
-		float num8 = default(float);
-		float num9 = default(float);
-		float num10 = default(float);
-		float num11 = default(float);
+		Vector3 whiteTruckPosition = default(Vector3);
+		Vector3 truckPosition = default(Vector3);
+		Vector3 flakCannonPosition = default(Vector3);
+		Vector3 airportPosition = default(Vector3);
+		Vector3 armoryPosition = default(Vector3);
+		Vector3 tankGaragePosition = default(Vector3);
+		Vector3 fuelStoragePosition = default(Vector3);
+		Vector3 factory1Position = default(Vector3);
+		Vector3 factory2Position = default(Vector3);
+		Vector3 factory3Position = default(Vector3);
+		Vector3 planePosition = default(Vector3);
+		float planeDistance = default(float);
+		float whiteTruckDistance = default(float);
+		float truckDistance = default(float);
+		float flakCannonDistance = default(float);
+		float airportDistance = default(float);
+		float armoryDistance = default(float);
+		float tankGarageDistance = default(float);
+		float fuelStorageDistance = default(float);
+		float factory1Distance = default(float);
+		float factory2Distance = default(float);
+		float factory3Distance = default(float);
 		transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x + 2, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z);
 		if (!(transform.position.y > 1))
 		{
 			((BombExplosionScript)FireExplosion.GetComponent(typeof(BombExplosionScript))).Explosion();
 			FireExplosion.transform.parent = null;
 			Instantiate(explosion, transform.position, Quaternion.identity);
-			position = WhiteTruck.transform.position;
-			position2 = Truck.transform.position;
-			position3 = FlakCannon.transform.position;
-			position4 = Airport.transform.position;
-			position5 = Armory.transform.position;
-			position6 = TankGarage.transform.position;
-			position7 = FuelStorage.transform.position;
-			position8 = Factory1.transform.position;
-			position9 = Factory2.transform.position;
-			position10 = Factory3.transform.position;
-			position11 = Letalo.transform.position;
-			num = Vector3.Distance(transform.position, position11);
-			num2 = Vector3.Distance(transform.position, new Vector3(position.x, position.y, 10));
-			num3 = Vector3.Distance(transform.position, new Vector3(position2.x, position2.y, 10));
-			num4 = Vector3.Distance(transform.position, new Vector3(position3.x, position3.y, 10));
-			num5 = Vector3.Distance(transform.position, new Vector3(position4.x, position4.y, 10));
-			num6 = Vector3.Distance(transform.position, new Vector3(position5.x, position5.y, 10));
-			num7 = Vector3.Distance(transform.position, new Vector3(position6.x, position6.y, 10));
-			num8 = Vector3.Distance(transform.position, new Vector3(position7.x, position7.y, 10));
-			num9 = Vector3.Distance(transform.position, new Vector3(position8.x, position8.y, 10));
-			num10 = Vector3.Distance(transform.position, new Vector3(position9.x, position9.y, 10));
-			num11 = Vector3.Distance(transform.position, new Vector3(position10.x, position10.y, 10));
-			((AudioSource)BombManager.GetComponent(typeof(AudioSource))).volume = 0.8f + (40 - num) / 200;
+			whiteTruckPosition = WhiteTruck.transform.position;
+			truckPosition = Truck.transform.position;
+			flakCannonPosition = FlakCannon.transform.position;
+			airportPosition = Airport.transform.position;
+			armoryPosition = Armory.transform.position;
+			tankGaragePosition = TankGarage.transform.position;
+			fuelStoragePosition = FuelStorage.transform.position;
+			factory1Position = Factory1.transform.position;
+			factory2Position = Factory2.transform.position;
+			factory3Position = Factory3.transform.position;
+			planePosition = Letalo.transform.position;
+			planeDistance = Vector3.Distance(transform.position, planePosition);
+			whiteTruckDistance = Vector3.Distance(transform.position, new Vector3(whiteTruckPosition.x, whiteTruckPosition.y, 10));
+			truckDistance = Vector3.Distance(transform.position, new Vector3(truckPosition.x, truckPosition.y, 10));
+			flakCannonDistance = Vector3.Distance(transform.position, new Vector3(flakCannonPosition.x, flakCannonPosition.y, 10));
+			airportDistance = Vector3.Distance(transform.position, new Vector3(airportPosition.x, airportPosition.y, 10));
+			armoryDistance = Vector3.Distance(transform.position, new Vector3(armoryPosition.x, armoryPosition.y, 10));
+			tankGarageDistance = Vector3.Distance(transform.position, new Vector3(tankGaragePosition.x, tankGaragePosition.y, 10));
+			fuelStorageDistance = Vector3.Distance(transform.position, new Vector3(fuelStoragePosition.x, fuelStoragePosition.y, 10));
+			factory1Distance = Vector3.Distance(transform.position, new Vector3(factory1Position.x, factory1Position.y, 10));
+			factory2Distance = Vector3.Distance(transform.position, new Vector3(factory2Position.x, factory2Position.y, 10));
+			factory3Distance = Vector3.Distance(transform.position, new Vector3(factory3Position.x, factory3Position.y, 10));
+			((AudioSource)BombManager.GetComponent(typeof(AudioSource))).volume = 0.8f + (40 - planeDistance) / 200;
 			((AudioSource)BombDoor2.GetComponent(typeof(AudioSource))).Stop();
 			((AudioSource)BombManager.GetComponent(typeof(AudioSource))).Play();
 			BombCamera.transform.parent = null;
-			((PlayerStatsScript)PlayerStats.GetComponent(typeof(PlayerStatsScript))).BombProximity(num);
-			((Weapon1)weapon1.GetComponent(typeof(Weapon1))).BombDistance(num2, num3, num4, num5, num6, num7, num8, num9, num10, num11);
+			((PlayerStatsScript)PlayerStats.GetComponent(typeof(PlayerStatsScript))).BombProximity(planeDistance);
+			((Weapon1)weapon1.GetComponent(typeof(Weapon1))).BombDistance(whiteTruckDistance, truckDistance, flakCannonDistance, airportDistance, armoryDistance, tankGarageDistance, fuelStorageDistance, factory1Distance, factory2Distance, factory3Distance);
 			Destroy(gameObject);
 		}
 	}

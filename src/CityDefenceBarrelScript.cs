@@ -78,10 +78,9 @@ public class CityDefenceBarrelScript : MonoBehaviour
 
 	public virtual void Shot()
 	{
-		Rigidbody rigidbody = null;
-		Transform transform = RocketHolder.transform;
-		rigidbody = (Rigidbody)Instantiate(Rocket, transform.position, transform.rotation);
-		rigidbody.velocity = base.transform.TransformDirection(Vector3.forward * 5);
+		Transform holder = RocketHolder.transform;
+		Rigidbody rocketInstance = (Rigidbody)Instantiate(Rocket, holder.position, holder.rotation);
+		rocketInstance.velocity = transform.TransformDirection(Vector3.forward * 5);
 	}
 
 	public virtual void Restart()

@@ -26,9 +26,7 @@ public class CloudScript : MonoBehaviour
 	public virtual void Transparent(object Alpha)
 	{
 		cloudAlpha = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Alpha);
-		object alpha = Alpha;
 		Color color = renderer.material.color;
-		float num = default(float);
-		renderer.material.color = new Color(color.r, color.g, color.b, num = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(alpha));
+		renderer.material.color = new Color(color.r, color.g, color.b, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Alpha));
 	}
 }

@@ -12,8 +12,7 @@ public class CrosshairTrackerScript : MonoBehaviour
 
 	
 	public virtual void FixedUpdate (){
-		Vector3 LetaloPosition;
-		LetaloPosition = Letalo.transform.position;
+		Vector3 LetaloPosition = Letalo.transform.position;
 		
 		if (Kamera.transform.position.x>transform.position.x+5){
 			Destroy();
@@ -21,9 +20,8 @@ public class CrosshairTrackerScript : MonoBehaviour
 		
 		if (Enemy1Locked == 1){
 			transform.position = Enemy1.transform.position;
-			var Z1 = -70;
 			Vector3 pos1 = transform.position;
-			pos1.z = Z1;
+			pos1.z = -70;
 			transform.position = pos1; 
 			if (Mathf.Abs(LetaloPosition.y - transform.position.y) < 7){
 				Destroy();
@@ -32,9 +30,8 @@ public class CrosshairTrackerScript : MonoBehaviour
 		
 		if (EnemyTruckLocked == 1){
 			transform.position = EnemyTruck.transform.position;
-			var Z2 = -70;
 			Vector3 pos2 = transform.position;
-			pos2.z = Z2;
+			pos2.z = -70;
 			transform.position = pos2;
 			if (Mathf.Abs(LetaloPosition.y - transform.position.y) < 7){
 				Destroy();
@@ -43,9 +40,8 @@ public class CrosshairTrackerScript : MonoBehaviour
 		
 		if (EnemyZeppelinLocked == 1){
 			transform.position = EnemyZeppelin.transform.position;
-			var Z3 = -70;
 			Vector3 pos3 = transform.position;
-			pos3.z = Z3;
+			pos3.z = -70;
 			transform.position = pos3;
 			if (Mathf.Abs(LetaloPosition.y - transform.position.y) < 7){
 				Destroy();
@@ -54,13 +50,11 @@ public class CrosshairTrackerScript : MonoBehaviour
 		
 		if (EnemyFlakCannonLocked == 1){
 			transform.position = EnemyFlakCannon.transform.position;
-			var Z4 = -70;
 			Vector3 pos4 = transform.position;
-			pos4.z = Z4;
+			pos4.z = -70;
 			transform.position = pos4;
-			var YFlakCannon = transform.position.y + 0.5f;
 			Vector3 pos5 = transform.position;
-			pos5.y = YFlakCannon;
+			pos5.y = transform.position.y + 0.5f;
 			transform.position = pos5;
 			if (Mathf.Abs(LetaloPosition.y - transform.position.y) < 7){
 				Destroy();
@@ -69,9 +63,8 @@ public class CrosshairTrackerScript : MonoBehaviour
 		
 		if (EnemyWhiteTruckLocked == 1){
 			transform.position = EnemyWhiteTruck.transform.position;
-			var Z5 = -70;
 			Vector3 pos6 = transform.position;
-			pos6.z = Z5;
+			pos6.z = -70;
 			transform.position = pos6;
 			if (Mathf.Abs(LetaloPosition.y - transform.position.y) < 7){
 				Destroy();
@@ -144,13 +137,11 @@ public class CrosshairTrackerScript : MonoBehaviour
 		EnemyTruckLocked = 0;
 		EnemyZeppelinLocked = 0;
 		EnemyFlakCannonLocked = 0;
-		var YPos = transform.position.y + 100;
 		Vector3 pos = transform.position;
-		pos.y = YPos;
+		pos.y = transform.position.y + 100;
 		transform.position = pos;
-		var XPos = transform.position.x + 100;
 		Vector3 pos2 = transform.position;
-		pos2.x = XPos;
+		pos2.x = transform.position.x + 100;
 		transform.position = pos2;
 		EnemyWhiteTruckLocked = 0;
 	}

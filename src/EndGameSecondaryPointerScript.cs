@@ -52,8 +52,7 @@ public class EndGameSecondaryPointerScript : MonoBehaviour
 	
 	public virtual void FixedUpdate (){
 		if (OnlyOnceStart == 1){
-			Vector3 LetaloPosition;
-			LetaloPosition = Letalo.transform.position;
+			Vector3 LetaloPosition = Letalo.transform.position;
 		
 		
 				if (LetaloPosition.x > transform.position.x-0.8f && OnlyOnce == 0){

@@ -13,19 +13,18 @@ public class Enemy1HealthIndicatorScript : MonoBehaviour
 	
 	// Update is called once per frame
 	public virtual void Update (){
-		Vector3 temp;
 		var ZPos = 9;
 		Vector3 pos = transform.position;
 		pos.z = ZPos;
 		transform.position = pos;
 
-		temp = Enemy1.transform.position;
-		var YIndicatorPos = temp.y + 0.5f;
+		Vector3 enemy1Position = Enemy1.transform.position;
+		var YIndicatorPos = enemy1Position.y + 0.5f;
 		Vector3 pos2 = transform.position;
 		pos2.y = YIndicatorPos;
 		transform.position = pos2;
 
-		var XIndicatorPos = temp.x;
+		var XIndicatorPos = enemy1Position.x;
 		Vector3 pos3 = transform.position;
 		pos3.x = XIndicatorPos;
 		transform.position = pos3;

@@ -14,13 +14,13 @@ public class EnemyFlakCannonHealthIndicatorScript : MonoBehaviour
 		pos.z = 9;
 		this.transform.position = pos;
 
-		Vector3 FCHPos = EnemyFlakCannon.transform.position;
+		Vector3 cannonPosition = EnemyFlakCannon.transform.position;
 
 		pos = this.transform.position;
 		pos.y = 2;
 		this.transform.position = pos;
 		pos = this.transform.position;
-		pos.x = FCHPos.x;
+		pos.x = cannonPosition.x;
 		this.transform.position = pos;
 		Quaternion rot = this.transform.rotation;
 		rot.eulerAngles = new Vector3(0,0,0);

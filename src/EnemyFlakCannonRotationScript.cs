@@ -49,8 +49,7 @@ public class EnemyFlakCannonRotationScript : MonoBehaviour
 				LetaloDirection = Vector3.Lerp(LetaloDirection , new Vector3(transform.position.x + 5, transform.position.y, (float)10), 0.1f);
 			}
 			if (Freeze == 0) {
-				Quaternion temppp = Quaternion.LookRotation(LetaloDirection - transform.position);
-				transform.rotation = temppp;
+				transform.rotation = Quaternion.LookRotation(LetaloDirection - transform.position);
 			}
 			if (MainCameraPosition.x >= (transform.position.x + 11) && onlyOnce2 == 0 && pauseForCity == 0) {
 				Fire1.particleEmitter.emit = false;
@@ -83,10 +82,10 @@ public class EnemyFlakCannonRotationScript : MonoBehaviour
 	public virtual void Reset()
 	{
 		CancelInvoke("Shooting");
-		float tempFloat = (LetaloTransform.x + Random.Range(50, 60));
-		Vector3 tempVector3 = EnemyFlakCannon.transform.position;
-		tempVector3.x = tempFloat;
-		EnemyFlakCannon.transform.position = tempVector3;
+		float x = (LetaloTransform.x + Random.Range(50, 60));
+		Vector3 cannonPos = EnemyFlakCannon.transform.position;
+		cannonPos.x = x;
+		EnemyFlakCannon.transform.position = cannonPos;
 		Fire1.particleEmitter.emit = false;
 		Fire2.particleEmitter.emit = false;
 		Smoke.particleEmitter.emit = false;
@@ -100,7 +99,7 @@ public class EnemyFlakCannonRotationScript : MonoBehaviour
 		Freeze = 0;
 		((Weapon1) weapon1.GetComponent(typeof(Weapon1))).EnemyFlakCannonResetHealth();
 		((Weapon1) weapon1.GetComponent(typeof(Weapon1))).flakCannonReady();
-		BoxCollider[] collidersAC = (BoxCollider[])FlakCollider.GetComponents<BoxCollider>();
+		BoxCollider[] collidersAC = FlakCollider.GetComponents<BoxCollider>();
 		foreach(BoxCollider ac in collidersAC) {
 			ac.enabled = true;
 		}
@@ -137,7 +136,7 @@ public class EnemyFlakCannonRotationScript : MonoBehaviour
 		Fire1.particleEmitter.emit = true;
 		Fire2.particleEmitter.emit = true;
 		Smoke.particleEmitter.emit = true;
-		BoxCollider[] collidersAC = (BoxCollider[])FlakCollider.GetComponents<BoxCollider>();
+		BoxCollider[] collidersAC = FlakCollider.GetComponents<BoxCollider>();
 		foreach(BoxCollider ac in collidersAC) {
 			ac.enabled = false;
 		}
@@ -172,7 +171,7 @@ public class EnemyFlakCannonRotationScript : MonoBehaviour
 		Freeze = 0;
 		((Weapon1) weapon1.GetComponent(typeof(Weapon1))).EnemyFlakCannonResetHealth();
 		((Weapon1) weapon1.GetComponent(typeof(Weapon1))).flakCannonReady();
-		BoxCollider[] collidersAC = (BoxCollider[])FlakCollider.GetComponents<BoxCollider>();
+		BoxCollider[] collidersAC = FlakCollider.GetComponents<BoxCollider>();
 		foreach(BoxCollider ac in collidersAC) {
 			ac.enabled = true;
 		}

@@ -9,10 +9,9 @@ public class EnemyFlakCannonScript : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 			if (stopMoving == 0 && flakTurn == 1) {
-			float temppp = transform.position.x - 0.029f;
-			Vector3 ppp = transform.position;
-			ppp.x = temppp;
-			transform.position = ppp;
+			Vector3 position = transform.position;
+			position.x = transform.position.x - 0.029f;
+			transform.position = position;
 		}
 	}
 	

@@ -29,14 +29,14 @@ public class EnemyGround1DirectionScript : MonoBehaviour
 	
 	public virtual void StartLearping()
 	{
-		Vector3 LetaloPosition = ((Transform) LetaloTransform).transform.position;
+		Vector3 LetaloPosition = LetaloTransform.transform.position;
 		transform.position = Vector3.Lerp(transform.position , new Vector3(LetaloPosition.x + xRandom, LetaloPosition.y + yRandom, (float)10), slerpSpeed);
 	}
 	
 	public virtual void RandomShooting()
 	{
-		Vector3 PlanePos = ((Transform) LetaloTransform).transform.position;
-		Vector3 EnemyTruckPos = ((Transform) EnemyTruck).transform.position;
+		Vector3 PlanePos = LetaloTransform.transform.position;
+		Vector3 EnemyTruckPos = EnemyTruck.transform.position;
 		distancePlane = Vector3.Distance(PlanePos, EnemyTruckPos);
 		xRandom = Random.Range((((distancePlane * distancePlane) / 250 * 3) + 0), (((distancePlane * distancePlane) / 250 * 3) + 2));
 		yRandom = Random.Range(((distancePlane / 20) + -1), ((distancePlane / 20) + 0));
@@ -44,8 +44,8 @@ public class EnemyGround1DirectionScript : MonoBehaviour
 	
 	public virtual void CheckDistance()
 	{
-		Vector3 PlanePosition = ((Transform) LetaloTransform).transform.position;
-		Vector3 EnemyTruckPos = ((Transform) EnemyTruck).transform.position;
+		Vector3 PlanePosition = LetaloTransform.transform.position;
+		Vector3 EnemyTruckPos = EnemyTruck.transform.position;
 		distancePlane = Vector3.Distance(PlanePosition, EnemyTruckPos);
 		distanceAim = Vector3.Distance(transform.position, PlanePosition);
 		if (((distanceAim <= 7) && (distancePlane <= 14)) && ((EnemyTruckPos.x - PlanePosition.x) <= 14) && (Switch == 0) && (PlanePosition.y <= 10)) {
@@ -63,19 +63,16 @@ public class EnemyGround1DirectionScript : MonoBehaviour
 	public virtual void StartCheckingDistance()
 	{
 		horizontalView = 0;
-		transform.position = ((Transform) EnemyTruck).transform.position;
-		float tempppp = (transform.position.x + 2);
-		Vector3 tempppp1 = transform.position;
-		tempppp1.x = tempppp;
-		transform.position = tempppp1;
-		float tempppp12 = (transform.position.y + 2);
-		Vector3 tempppp2 = transform.position;
-		tempppp2.y = tempppp12;
-		transform.position = tempppp2;
-		int tempppp13 = 13;
-		Vector3 tempppp3 = transform.position;
-		tempppp3.z = tempppp13;
-		transform.position = tempppp3;
+		transform.position = EnemyTruck.transform.position;
+		Vector3 position = transform.position;
+		position.x = transform.position.x + 2;
+		transform.position = position;
+		position = transform.position;
+		position.y = transform.position.y + 2;
+		transform.position = position;
+		position = transform.position;
+		position.z = 13;
+		transform.position = position;
 		InvokeRepeating("CheckDistance", (float)0, 0.5f);
 		CancelInvoke("StartLearping");
 		slerpSpeed = 0.005f;

@@ -9,20 +9,18 @@ public class EnemyPlaneBodyScript : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		if (startSpin == 1) {
-			float temppp = transform.localRotation.eulerAngles.z + 2;
-			Quaternion ppp = transform.localRotation;
-			Vector3 PP = ppp.eulerAngles;
-			PP.z = temppp;
-			ppp.eulerAngles = PP;
-			transform.localRotation = ppp;
+			Quaternion localRot = transform.localRotation;
+			Vector3 localEuler = localRot.eulerAngles;
+			localEuler.z = transform.localRotation.eulerAngles.z + 2;
+			localRot.eulerAngles = localEuler;
+			transform.localRotation = localRot;
 		}
 		if (startSpin == 0 && Switch == 1) {
-			int temppp = 270;
-			Quaternion ppp2 = transform.localRotation;
-			Vector3 ppp = ppp2.eulerAngles;
-			ppp.z = temppp;
-			ppp2.eulerAngles = ppp;
-			transform.localRotation = ppp2;
+			Quaternion localRot = transform.localRotation;
+			Vector3 localEuler = localRot.eulerAngles;
+			localEuler.z = 270;
+			localRot.eulerAngles = localEuler;
+			transform.localRotation = localRot;
 			Switch = 0;
 		}
 	}

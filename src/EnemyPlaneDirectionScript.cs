@@ -29,27 +29,23 @@ public class EnemyPlaneDirectionScript : MonoBehaviour
 			}
 		}
 		if (Shutdown == 1) {
-			float temppp = transform.position.x - 0.05f;
-			Vector3 ppp = transform.position;
-			ppp.x = temppp;
-			transform.position = ppp;
-			float temppp2 = transform.position.y - 0.15f;
-			Vector3 ppp2 = transform.position;
-			ppp2.y = temppp2;
-			transform.position = ppp2;
+			Vector3 position = transform.position;
+			position.x = transform.position.x - 0.05f;
+			transform.position = position;
+			position = transform.position;
+			position.y = transform.position.y - 0.15f;
+			transform.position = position;
 		}
 		if (Shutdown == 2) {
 			if (transform.position.x >= (letaloTransform.x - 15)) {
-				float temppp = transform.position.x - 0.15f;
-				Vector3 ppp = transform.position;
-				ppp.x = temppp;
-				transform.position = ppp;
+				Vector3 position = transform.position;
+				position.x = transform.position.x - 0.15f;
+				transform.position = position;
 			}
 			if (transform.position.y <= (letaloTransform.y + 5)) {
-				float temppp2 = transform.position.y + 0.15f;
-				Vector3 ppp2 = transform.position;
-				ppp2.y = temppp2;
-				transform.position = ppp2;
+				Vector3 position = transform.position;
+				position.y = transform.position.y + 0.15f;
+				transform.position = position;
 			}
 		}
 	}

@@ -36,8 +36,8 @@ public class EnemyRocketScript : MonoBehaviour
 			rigidbody.AddForce(- vel * 2);
 		}
 		if (startAcc == 1) {
-			target = ((Transform) RocketTracker.transform);
-			distance = Vector3.Distance(transform.position, new Vector3(((Transform) target).position.x, ((Transform) target).transform.position.y + 0.5f, ((Transform) target).position.z));
+			target = RocketTracker.transform;
+			distance = Vector3.Distance(transform.position, new Vector3(target.position.x, target.transform.position.y + 0.5f, target.position.z));
 			if (target.position.y >= 15) {
 				if (!((transform.position.y < target.position.y))) {
 					explode = 1;
@@ -60,26 +60,23 @@ public class EnemyRocketScript : MonoBehaviour
 			if (OnlyOnce == 0) {
 				float triX = 0;
 				if (transform.position.x <= target.position.x) {
-					triX = ((Transform) target).position.x - 1 + (target.position.y - transform.position.y) / 15;
+					triX = target.position.x - 1 + (target.position.y - transform.position.y) / 15;
 				}
 				if (transform.position.x > target.position.x) {
-					triX = ((Transform) target).position.x - (target.position.y - transform.position.y) / 25;
+					triX = target.position.x - (target.position.y - transform.position.y) / 25;
 				}
-				float tempFloatY = ((Transform) target).position.y;
-				direction = (float)2 * (new Vector3(triX, tempFloatY, (float)10) - transform.position );
+				direction = (float)2 * (new Vector3(triX, target.position.y, (float)10) - transform.position );
 				Quaternion rotation = Quaternion.LookRotation(direction, new Vector3((float)0, (float)0, (float)1));
 				transform.rotation = Quaternion.Lerp(transform.rotation, rotation, 0.1f);
 				rigidbody.AddForce((float)2 * direction, ForceMode.Acceleration);
-				int tempppp2 = 10;
-				Vector3 tempppp3 = transform.position;
-				tempppp3.z = tempppp2;
-				transform.position = tempppp3;
+				Vector3 position = transform.position;
+				position.z = 10;
+				transform.position = position;
 				speed = Vector3.Magnitude(rigidbody.velocity);
 				int maxSpeed = 7;
 				if (speed > maxSpeed) {
 					float speedMin = speed - maxSpeed;
-					Vector3 temp = rigidbody.velocity.normalized;
-					Vector3 speedMinVector = temp * speedMin;
+					Vector3 speedMinVector = rigidbody.velocity.normalized * speedMin;
 					rigidbody.AddForce(- speedMinVector);
 				}
 			}
@@ -90,10 +87,9 @@ public class EnemyRocketScript : MonoBehaviour
 	{
 		startAcc = 1;
 		RocketSmoke.particleEmitter.emit = true;
-		int tempppp = 10;
-		Vector3 tempppp1 = transform.position;
-		tempppp1.z = tempppp;
-		transform.position = tempppp1;
+		Vector3 position = transform.position;
+		position.z = 10;
+		transform.position = position;
 	}
 	
 	public virtual void Explode()

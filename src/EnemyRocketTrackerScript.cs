@@ -30,21 +30,19 @@ public class EnemyRocketTrackerScript : MonoBehaviour
 		Vector3 letalo = Letalo.transform.position;
 		float pointerX = letalo.x + 10;
 		float pointerY = letalo.y;
-		float tempX = ((letalo.y - pointer.y) * (pointerX - letalo.x) - pointerY * (pointer.x - letalo.x)) / (letalo.x - pointer.x);
-		if (!(tempX > (letalo.y - 6))) {
-			tempX = letalo.y - 6;
+		float trackerY = ((letalo.y - pointer.y) * (pointerX - letalo.x) - pointerY * (pointer.x - letalo.x)) / (letalo.x - pointer.x);
+		if (!(trackerY > (letalo.y - 6))) {
+			trackerY = letalo.y - 6;
 		}
-		if (!(tempX < (letalo.y + 6))) {
-			tempX = letalo.y + 6;
+		if (!(trackerY < (letalo.y + 6))) {
+			trackerY = letalo.y + 6;
 		}
-		float tempppp = tempX;
-		Vector3 tempppp1 = transform.position;
-		tempppp1.y = tempppp;
-		transform.position = tempppp1;
-		float tempppp2 = letalo.x + 10;
-		Vector3 tempppp3 = transform.position;
-		tempppp3.x = tempppp2;
-		transform.position = tempppp3;
+		Vector3 position = transform.position;
+		position.y = trackerY;
+		transform.position = position;
+		position = transform.position;
+		position.x = letalo.x + 10;
+		transform.position = position;
 	}
 	
 	public virtual void RocketExplosion(Vector3 position)

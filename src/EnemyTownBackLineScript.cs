@@ -28,10 +28,9 @@ public class EnemyTownBackLineScript : MonoBehaviour
 	{
 		if (NothingMoves == 1)
 		{
-			float x = transform.position.x - 0.045f;
 			Vector3 position = transform.position;
-			float num2 = (position.x = x);
-			Vector3 vector2 = (transform.position = position);
+			position.x = transform.position.x - 0.045f;
+			transform.position = position;
 		}
 	}
 
@@ -39,43 +38,34 @@ public class EnemyTownBackLineScript : MonoBehaviour
 	{
 		if (endOfTown == 0)
 		{
-			int num = 0;
-			int num2 = Switch + 1;
-			Switch = num2;
+			int buildingMoved = 0;
+			Switch = Switch + 1;
 			if (Switch % 4 == 2)
 			{
-				float x = FuelStorage.transform.position.x + 48f;
-				Vector3 position = FuelStorage.transform.position;
-				float num3 = (position.x = x);
-				Vector3 vector2;
-				FuelStorage.transform.position = vector2 = position;
-				num = 1;
+				Vector3 fuelStoragePosition = FuelStorage.transform.position;
+				fuelStoragePosition.x = FuelStorage.transform.position.x + 48f;
+				FuelStorage.transform.position = fuelStoragePosition;
+				buildingMoved = 1;
 			}
 			if (Switch % 4 == 3)
 			{
-				float x2 = Airport.transform.position.x + 48f;
-				Vector3 position2 = Airport.transform.position;
-				float num4 = (position2.x = x2);
-				Vector3 vector2;
-				Airport.transform.position = vector2 = position2;
-				num = 1;
+				Vector3 airportPosition = Airport.transform.position;
+				airportPosition.x = Airport.transform.position.x + 48f;
+				Airport.transform.position = airportPosition;
+				buildingMoved = 1;
 			}
 			if (Switch % 4 == 0)
 			{
-				float x3 = Armory.transform.position.x + 48f;
-				Vector3 position3 = Armory.transform.position;
-				float num5 = (position3.x = x3);
-				Vector3 vector2;
-				Armory.transform.position = vector2 = position3;
-				num = 1;
+				Vector3 armoryPosition = Armory.transform.position;
+				armoryPosition.x = Armory.transform.position.x + 48f;
+				Armory.transform.position = armoryPosition;
+				buildingMoved = 1;
 			}
-			if (num == 0)
+			if (buildingMoved == 0)
 			{
-				float x4 = TankGarage.transform.position.x + 48f;
-				Vector3 position4 = TankGarage.transform.position;
-				float num6 = (position4.x = x4);
-				Vector3 vector2;
-				TankGarage.transform.position = vector2 = position4;
+				Vector3 tankGaragePosition = TankGarage.transform.position;
+				tankGaragePosition.x = TankGarage.transform.position.x + 48f;
+				TankGarage.transform.position = tankGaragePosition;
 			}
 		}
 	}

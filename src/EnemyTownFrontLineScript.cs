@@ -26,10 +26,9 @@ public class EnemyTownFrontLineScript : MonoBehaviour
 	{
 		if (NothingMoves == 1)
 		{
-			float x = transform.position.x - 0.045f;
 			Vector3 position = transform.position;
-			float num2 = (position.x = x);
-			Vector3 vector2 = (transform.position = position);
+			position.x = transform.position.x - 0.045f;
+			transform.position = position;
 		}
 	}
 
@@ -38,33 +37,26 @@ public class EnemyTownFrontLineScript : MonoBehaviour
 		if (endOfTown == 0)
 		{
 			NotOther = 0;
-			int num = Switch + 1;
-			Switch = num;
+			Switch = Switch + 1;
 			if (Switch % 3 == 2)
 			{
-				float x = Factory2.transform.position.x + 36f;
-				Vector3 position = Factory2.transform.position;
-				float num2 = (position.x = x);
-				Vector3 vector2;
-				Factory2.transform.position = vector2 = position;
+				Vector3 factory2Position = Factory2.transform.position;
+				factory2Position.x = Factory2.transform.position.x + 36f;
+				Factory2.transform.position = factory2Position;
 				NotOther = 1;
 			}
 			if (Switch % 3 == 0)
 			{
-				float x2 = Factory3.transform.position.x + 36f;
-				Vector3 position2 = Factory3.transform.position;
-				float num3 = (position2.x = x2);
-				Vector3 vector2;
-				Factory3.transform.position = vector2 = position2;
+				Vector3 factory3Position = Factory3.transform.position;
+				factory3Position.x = Factory3.transform.position.x + 36f;
+				Factory3.transform.position = factory3Position;
 				NotOther = 1;
 			}
 			if (Switch % 3 == 1)
 			{
-				float x3 = Factory1.transform.position.x + 36f;
-				Vector3 position3 = Factory1.transform.position;
-				float num4 = (position3.x = x3);
-				Vector3 vector2;
-				Factory1.transform.position = vector2 = position3;
+				Vector3 factory1Position = Factory1.transform.position;
+				factory1Position.x = Factory1.transform.position.x + 36f;
+				Factory1.transform.position = factory1Position;
 			}
 		}
 	}

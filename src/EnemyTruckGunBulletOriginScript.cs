@@ -11,11 +11,9 @@ public class EnemyTruckGunBulletOriginScript : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		transform.position = origin.transform.position;
-		int num = 10;
 		Vector3 position = transform.position;
-		float num2 = (position.z = num);
-		Vector3 vector;
-		transform.position = vector = position;
+		position.z = 10;
+		transform.position = position;
 	}
 
 	public virtual void Main()

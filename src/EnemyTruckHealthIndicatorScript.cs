@@ -16,40 +16,28 @@ public class EnemyTruckHealthIndicatorScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 position;
-		int num = 9;
-		Vector3 position2 = transform.position;
-		float num2 = (position2.z = num);
-		Vector3 vector;
-		transform.position = vector = position2;
-		position = EnemyTruck.transform.position;
-		int num3 = 2;
-		Vector3 position3 = transform.position;
-		float num4 = (position3.y = num3);
-		Vector3 vector2;
-		transform.position = vector2 = position3;
-		float x = position.x;
-		Vector3 position4 = transform.position;
-		float num5 = (position4.x = x);
-		Vector3 vector3;
-		transform.position = vector3 = position4;
-		Vector3 vector4 = new Vector3(0f, 0f, 0f);
+		Vector3 indicatorPosition = transform.position;
+		indicatorPosition.z = 9;
+		transform.position = indicatorPosition;
+		Vector3 truckPosition = EnemyTruck.transform.position;
+		indicatorPosition = transform.position;
+		indicatorPosition.y = 2;
+		transform.position = indicatorPosition;
+		indicatorPosition = transform.position;
+		indicatorPosition.x = truckPosition.x;
+		transform.position = indicatorPosition;
 		Quaternion rotation = transform.rotation;
-		Vector3 vector5;
-		rotation.eulerAngles = vector5 = vector4;
-		Quaternion quaternion;
-		transform.rotation = quaternion = rotation;
+		rotation.eulerAngles = new Vector3(0f, 0f, 0f);
+		transform.rotation = rotation;
 	}
 
 	public virtual void EnemyTruckWeapon1Hit(object enemyTruckHealth)
 	{
 		renderer.enabled = true;
 		EnemyTruckHealth = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(enemyTruckHealth);
-		float x = EnemyTruckHealth / EnemyTruckHealthStart * 0.5f;
 		Vector3 localScale = transform.localScale;
-		float num2 = (localScale.x = x);
-		Vector3 vector;
-		transform.localScale = vector = localScale;
+		localScale.x = EnemyTruckHealth / EnemyTruckHealthStart * 0.5f;
+		transform.localScale = localScale;
 	}
 
 	public virtual void EnemyTruckHealthSet(object enemyTruckHealthStart)

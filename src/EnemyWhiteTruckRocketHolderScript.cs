@@ -65,8 +65,8 @@ public class EnemyWhiteTruckRocketHolderScript : MonoBehaviour
 		{
 			RocketTrackerPosition = RocketTracker.transform.position;
 			RocketTrackerCatcher = Vector3.Lerp(RocketTrackerCatcher, new Vector3(RocketTrackerPosition.x - 1f, RocketTrackerPosition.y, RocketTrackerPosition.z), 0.01f * viewUpgrade);
-			Quaternion quaternion = Quaternion.LookRotation(RocketTrackerCatcher - transform.position);
-			transform.rotation = quaternion;
+			Quaternion rotation = Quaternion.LookRotation(RocketTrackerCatcher - transform.position);
+			transform.rotation = rotation;
 		}
 	}
 
@@ -81,11 +81,9 @@ public class EnemyWhiteTruckRocketHolderScript : MonoBehaviour
 
 	public virtual void Shot()
 	{
-		Rigidbody rigidbody = null;
-		Transform transform = RocketHolder.transform;
-		Vector3 vector = transform.position - new Vector3(RocketTrackerPosition.x - 1f, RocketTrackerPosition.y, RocketTrackerPosition.z);
-		rigidbody = (Rigidbody)UnityEngine.Object.Instantiate(Rocket, transform.position, transform.rotation);
-		rigidbody.velocity = this.transform.TransformDirection(Vector3.forward * 5f);
+		Transform holder = RocketHolder.transform;
+		Rigidbody rocketInstance = (Rigidbody)UnityEngine.Object.Instantiate(Rocket, holder.position, holder.rotation);
+		rocketInstance.velocity = transform.TransformDirection(Vector3.forward * 5f);
 	}
 
 	public virtual void Restart()

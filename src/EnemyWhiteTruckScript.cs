@@ -63,11 +63,9 @@ public class EnemyWhiteTruckScript : MonoBehaviour
 			if (StartMovingTruck == 1 && truckTurn == 1)
 			{
 				TruckBrake = -0.025f;
-				float x = transform.position.x + 0.037f;
 				Vector3 position = transform.position;
-				float num2 = (position.x = x);
-				Vector3 vector;
-				transform.position = vector = position;
+				position.x = transform.position.x + 0.037f;
+				transform.position = position;
 			}
 			if (StartMovingTruck == 0)
 			{
@@ -75,17 +73,15 @@ public class EnemyWhiteTruckScript : MonoBehaviour
 				{
 					TruckBrake += Time.deltaTime * 0.025f;
 				}
-				float x2 = transform.position.x - TruckBrake;
-				Vector3 position2 = transform.position;
-				float num3 = (position2.x = x2);
-				Vector3 vector2;
-				transform.position = vector2 = position2;
+				Vector3 position = transform.position;
+				position.x = transform.position.x - TruckBrake;
+				transform.position = position;
 			}
 			LetaloPosition = Letalo.transform.position;
-			Vector3 position3 = MainCamera.transform.position;
-			if (!(transform.position.x + 11f > position3.x) && pauseForCity == 0)
+			Vector3 cameraPosition = MainCamera.transform.position;
+			if (!(transform.position.x + 11f > cameraPosition.x) && pauseForCity == 0)
 			{
-				if (canRestart == 0 || !(position3.x < transform.position.x + 20f))
+				if (canRestart == 0 || !(cameraPosition.x < transform.position.x + 20f))
 				{
 					fire1.particleEmitter.emit = false;
 					fire1.particleEmitter.ClearParticles();
@@ -135,9 +131,8 @@ public class EnemyWhiteTruckScript : MonoBehaviour
 		((EnemyWhiteTruckRocketHolderScript)EnemyWhiteTruckRocketHolder.GetComponent(typeof(EnemyWhiteTruckRocketHolderScript))).Restart();
 		float x = LetaloPosition.x + UnityEngine.Random.Range(20, 25);
 		Vector3 position = transform.position;
-		float num2 = (position.x = x);
-		Vector3 vector;
-		transform.position = vector = position;
+		position.x = x;
+		transform.position = position;
 		OnlyOnce = 0;
 		((EnemyRocketTrackerScript)EnemyRocketTracker.GetComponent(typeof(EnemyRocketTrackerScript))).Reset();
 		((Weapon1)weapon1.GetComponent(typeof(Weapon1))).EnemyWhiteTruckResetHealth();

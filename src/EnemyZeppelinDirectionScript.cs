@@ -28,17 +28,17 @@ public class EnemyZeppelinDirectionScript : MonoBehaviour
 
 	public virtual void RandomShooting()
 	{
-		int num = 0;
-		int num2 = 0;
+		int xRandomChanged = 0;
+		int yRandomChanged = 0;
 		closeToPlane = 0;
 		if (!(xRandom <= 2f))
 		{
 			xRandom = UnityEngine.Random.Range(-1f, 2f);
-			num = 1;
+			xRandomChanged = 1;
 		}
 		if (!(xRandom > 2f))
 		{
-			if (num == 0)
+			if (xRandomChanged == 0)
 			{
 				xRandom = UnityEngine.Random.Range(2f, 4f);
 			}
@@ -48,11 +48,11 @@ public class EnemyZeppelinDirectionScript : MonoBehaviour
 			if (!(yRandom <= 0f))
 			{
 				yRandom = UnityEngine.Random.Range(-2f, 0f);
-				num2 = 1;
+				yRandomChanged = 1;
 			}
 			if (!(yRandom > 0f))
 			{
-				if (num2 == 0)
+				if (yRandomChanged == 0)
 				{
 					yRandom = UnityEngine.Random.Range(0f, 2f);
 				}

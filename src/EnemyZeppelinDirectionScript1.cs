@@ -24,15 +24,15 @@ public class EnemyZeppelinDirectionScript1 : MonoBehaviour
 
 	public virtual void RandomShooting()
 	{
-		int num = 0;
+		int xRandomChanged = 0;
 		if (!(xRandom <= 2f))
 		{
 			xRandom = UnityEngine.Random.Range(-1f, 2f);
-			num = 1;
+			xRandomChanged = 1;
 		}
 		if (!(xRandom > 2f))
 		{
-			if (num == 0)
+			if (xRandomChanged == 0)
 			{
 				xRandom = UnityEngine.Random.Range(2f, 4f);
 			}

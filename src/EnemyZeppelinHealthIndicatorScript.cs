@@ -7,27 +7,19 @@ public class EnemyZeppelinHealthIndicatorScript : MonoBehaviour {
     public GameObject PlayerStats;
     
     public virtual void Update() {
-        System.Single _y;
-        Vector3 FollowIndicator;
-        var FollowLocationWanted = 9;
-        FollowIndicator = transform.position;
-        FollowIndicator.z = FollowLocationWanted;
-        transform.position = FollowIndicator;
-        FollowIndicator = EnemyZeppelin.transform.position;
-        _y = (FollowIndicator.y + 1.5F);
-        var FollowLocationWantedY = _y;
-        var FollowIndicatorY = transform.position;
-        FollowIndicatorY.y = FollowLocationWantedY;
-        transform.position = FollowIndicatorY;
-        var _x = FollowIndicator.x;
-        var FollowLocationWantedX = _x;
-        var FollowIndicatorX = transform.position;
-        FollowIndicatorX.x = FollowLocationWantedX;
-        transform.position = FollowIndicatorX;
-        var FollowIndicatorRotateX = new Vector3(0, 0, 0);
-        var FollowIndicatorRotateY = transform.rotation;
-        FollowIndicatorRotateY.eulerAngles = FollowIndicatorRotateX;
-        transform.rotation = FollowIndicatorRotateY;
+        Vector3 indicatorPosition = transform.position;
+        indicatorPosition.z = 9;
+        transform.position = indicatorPosition;
+        Vector3 zeppelinPosition = EnemyZeppelin.transform.position;
+        indicatorPosition = transform.position;
+        indicatorPosition.y = (zeppelinPosition.y + 1.5F);
+        transform.position = indicatorPosition;
+        indicatorPosition = transform.position;
+        indicatorPosition.x = zeppelinPosition.x;
+        transform.position = indicatorPosition;
+        var rotation = transform.rotation;
+        rotation.eulerAngles = new Vector3(0, 0, 0);
+        transform.rotation = rotation;
     }
     
     public virtual void EnemyZeppelinWeapon1Hit(object enemyZeppelinHealth) {

@@ -26,13 +26,11 @@ public class EnemyZeppelinRocket1Script : MonoBehaviour {
         if (aktiven == 0) {
             shot = 0;
             ((ZeppelinRocketTrackerScript)ZeppelinRocketTracker.GetComponent(typeof(ZeppelinRocketTrackerScript))).Shot();
-            Vector3 RocketDirection;
             CachedHeight = ZeppelinRocketTracker.transform.position.y;
             rigidbody.velocity = new Vector3(0, 0, 0);
             rigidbody.AddForce(new Vector3(40, (- 100), 0), ForceMode.Acceleration);
             transform.parent = null;
-            RocketDirection = rigidbody.velocity;
-            direction = RocketDirection;
+            direction = rigidbody.velocity;
             Invoke("Thrust", 0.2F);
         }
     }

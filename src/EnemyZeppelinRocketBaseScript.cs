@@ -22,12 +22,12 @@ public class EnemyZeppelinRocketBaseScript : MonoBehaviour {
     }
     
     public virtual void CheckDistance() {
-        var EnemyZeppelinDistance = Letalo.transform.position;
-        if (((transform.position.y - EnemyZeppelinDistance.y) > 10) && (OnlyOnce == 0) && (EnemyZeppelinTurretBase == 0)) {
+        var letaloPosition = Letalo.transform.position;
+        if (((transform.position.y - letaloPosition.y) > 10) && (OnlyOnce == 0) && (EnemyZeppelinTurretBase == 0)) {
             StartShooting();
             OnlyOnce = 1;
         }
-        if (((transform.position.y - EnemyZeppelinDistance.y) < 10) && (OnlyOnce == 1)) {
+        if (((transform.position.y - letaloPosition.y) < 10) && (OnlyOnce == 1)) {
             StopShooting();
             OnlyOnce = 0;
         }
@@ -42,10 +42,9 @@ public class EnemyZeppelinRocketBaseScript : MonoBehaviour {
             eulerAnglesX.x = 0;
             localRotationX.eulerAngles = eulerAnglesX;
             transform.localRotation = localRotationX;
-            var x = 90;
             var localRotationZ = transform.localRotation;
             var eulerAnglesZ = localRotationZ.eulerAngles;
-            eulerAnglesZ.z = x;
+            eulerAnglesZ.z = 90;
             localRotationZ.eulerAngles = eulerAnglesZ;
             transform.localRotation = localRotationZ;
         }

@@ -18,10 +18,9 @@ public class EnemyZeppelinRocketHolderScript : MonoBehaviour {
             eulerAnglesX.x = 0;
             localRotationX.eulerAngles = eulerAnglesX;
             transform.localRotation = localRotationX;
-            var x = 90;
             var localRotationZ = transform.localRotation;
             var eulerAnglesZ = localRotationZ.eulerAngles;
-            eulerAnglesZ.z = x;
+            eulerAnglesZ.z = 90;
             localRotationZ.eulerAngles = eulerAnglesZ;
             transform.localRotation = localRotationZ;
         }

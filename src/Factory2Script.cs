@@ -15,8 +15,7 @@ public class Factory2Script : MonoBehaviour {
         Smoke.particleEmitter.emit = true;
         Instantiate(Explosion, new Vector3(transform.position.x, (transform.position.y - 1), (transform.position.z - 1)), Quaternion.identity);
         Invoke("StopFireExplosion", 0.17F);
-        var pieces = gameObject.GetComponents<BoxCollider>();
-        var colliders = pieces;
+        var colliders = gameObject.GetComponents<BoxCollider>();
         {
             var index = 0;
             for (; (index < colliders.Length); index++) {
@@ -28,8 +27,7 @@ public class Factory2Script : MonoBehaviour {
     public virtual void Return() {
         transform.renderer.material.mainTexture = Factory2;
         Smoke.particleEmitter.emit = false;
-        var pieces = gameObject.GetComponents<BoxCollider>();
-        var colliders = pieces;
+        var colliders = gameObject.GetComponents<BoxCollider>();
         {
             var index = 0;
             for (; (index < colliders.Length); index++) {

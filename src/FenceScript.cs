@@ -29,8 +29,8 @@ public class FenceScript : MonoBehaviour
 	{
 		if (NothingMoves == 0)
 		{
-			var vector = MainCamera.transform.position;
-			if (vector.x >= 1530 && endReached != 2)
+			var cameraPosition = MainCamera.transform.position;
+			if (cameraPosition.x >= 1530 && endReached != 2)
 			{
 				var position = transform.position;
 				position.x = transform.position.x - 0.05f;
@@ -47,7 +47,7 @@ public class FenceScript : MonoBehaviour
 					OnlyOnce = 1;
 				}
 			}
-			if (vector.x >= transform.position.x + 23 && endReached == 0)
+			if (cameraPosition.x >= transform.position.x + 23 && endReached == 0)
 			{
 				var position = transform.position;
 				position.x = transform.position.x + 48;
@@ -67,7 +67,7 @@ public class FenceScript : MonoBehaviour
 				((EnemyFlakCannonRotationScript)EnemyFlakCannon.GetComponent(typeof(EnemyFlakCannonRotationScript))).DontPauseForCity();
 				OnlyOnce2 = 1;
 			}
-			if (vector.x >= transform.position.x + 24)
+			if (cameraPosition.x >= transform.position.x + 24)
 			{
 				endReached = 2;
 				if (OnlyOnce1 == 0)

@@ -89,12 +89,12 @@ public class Goose1MainScript : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		var vector = Letalo.transform.position;
-		var num = Vector3.Distance(vector, transform.position);
-		var vector2 = LetaloPoint.transform.position;
-		var num2 = Vector3.Distance(vector2, transform.position);
-		if (CanSound != 2) GooseSoundSource.volume = (15 - num) / 30;
-		if (num < 1 || num2 < 1.5f)
+		var letaloPosition = Letalo.transform.position;
+		var distanceFromLetalo = Vector3.Distance(letaloPosition, transform.position);
+		var letaloPointPosition = LetaloPoint.transform.position;
+		var distanceFromLetaloPoint = Vector3.Distance(letaloPointPosition, transform.position);
+		if (CanSound != 2) GooseSoundSource.volume = (15 - distanceFromLetalo) / 30;
+		if (distanceFromLetalo < 1 || distanceFromLetaloPoint < 1.5f)
 		{
 			if (Panic == 0)
 			{
@@ -105,7 +105,7 @@ public class Goose1MainScript : MonoBehaviour
 				((Animation)DesnoKriloAnim.GetComponent(typeof(Animation)))["GoskaDesnoKrilo"].speed = 1.5f;
 			}
 		}
-		if (num >= 1 && num2 >= 1.5f && Panic == 1)
+		if (distanceFromLetalo >= 1 && distanceFromLetaloPoint >= 1.5f && Panic == 1)
 		{
 			Panic = 0;
 			((Animation)GoskaTelo.GetComponent(typeof(Animation)))["GoskaBody"].time = ((Animation)GoskaTelo.GetComponent(typeof(Animation)))["GoskaBody"].length;

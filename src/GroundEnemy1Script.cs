@@ -43,18 +43,17 @@ public class GroundEnemy1Script : MonoBehaviour
 		if(stopTheTruck==0)   //We are moving with truck
 		{
 			//Take a transform of player
-			Vector3 Truck = MainCamera.transform.position;
+			Vector3 cameraPosition = MainCamera.transform.position;
 			//This is Start moving boolean, its start when beginner area is than player start moving
 			if(StartMovingTruck == 1)
 			{
-				if(!(Truck.x<=transform.position.x+3))
+				if(!(cameraPosition.x<=transform.position.x+3))
 				if(!(Speed<0))
 					Speed = Speed - 0.0002f;
 				
 				TruckBrake = -0.025f;
 				
-				float ch = transform.position.x + Speed;
-				transform.position = new Vector3(ch,transform.position.y,transform.position.z);
+				transform.position = new Vector3(transform.position.x + Speed,transform.position.y,transform.position.z);
 			}
 			
 			//When Player is moveing foreward or goes over 10m behind truck, truck stop, he need to catch up with player
@@ -63,12 +62,11 @@ public class GroundEnemy1Script : MonoBehaviour
 				//Is here to calculate the range of how far is player
 				if(!(TruckBrake > 0.05f))
 					TruckBrake = TruckBrake + Time.deltaTime*0.025f;
-				float chg = transform.position.x - TruckBrake;
-				transform.position = new Vector3(chg,transform.position.y,transform.position.z);
+				transform.position = new Vector3(transform.position.x - TruckBrake,transform.position.y,transform.position.z);
 			}
 			
 			//"Close game" actualy check if player is far away from truck 
-			if(!(transform.position.x+11 > Truck.x))
+			if(!(transform.position.x+11 > cameraPosition.x))
 				if(pauseForCity==0)
 				{
 					fire1.particleEmitter.emit = false;

@@ -116,12 +116,10 @@ public class IndicatorScript : MonoBehaviour
 		
 		if ((RocketCurrentAbs == 0)){ // If no more ammo, go under
 			BombY = RocketY;
-			float _Y = ((RectTransform)RocketWholeBar.GetComponent(typeof(RectTransform))).localPosition.y;
-			Vector3 _value = ((RectTransform)BombWholeBar.GetComponent(typeof(RectTransform))).localPosition;
-			float y;
-			_value.y = y = _Y;
-			Vector3 _value1;
-			((RectTransform)BombWholeBar.GetComponent(typeof(RectTransform))).localPosition = _value1 = _value;
+			float rocketBarY = ((RectTransform)RocketWholeBar.GetComponent(typeof(RectTransform))).localPosition.y;
+			Vector3 bombBarPosition = ((RectTransform)BombWholeBar.GetComponent(typeof(RectTransform))).localPosition;
+			bombBarPosition.y = rocketBarY;
+			((RectTransform)BombWholeBar.GetComponent(typeof(RectTransform))).localPosition = bombBarPosition;
 			BombAmount(BombCurrent, BombCurrentAbs); // Re-trigger Bomb Update text
 		}
 	}
@@ -140,12 +138,10 @@ public class IndicatorScript : MonoBehaviour
 		
 		if ((RocketEnabled == 0)){ // If rockets not enabled, go under
 			BombY = RocketY;
-			float _Y1 = ((RectTransform)RocketWholeBar.GetComponent(typeof(RectTransform))).localPosition.y;
-			Vector3 _value2 = ((RectTransform)BombWholeBar.GetComponent(typeof(RectTransform))).localPosition;
-			float y1;
-			_value2.y = y1 = _Y1;
-			Vector3 _value3;
-			((RectTransform)BombWholeBar.GetComponent(typeof(RectTransform))).localPosition = _value3 = _value2;
+			float rocketBarY = ((RectTransform)RocketWholeBar.GetComponent(typeof(RectTransform))).localPosition.y;
+			Vector3 bombBarPosition = ((RectTransform)BombWholeBar.GetComponent(typeof(RectTransform))).localPosition;
+			bombBarPosition.y = rocketBarY;
+			((RectTransform)BombWholeBar.GetComponent(typeof(RectTransform))).localPosition = bombBarPosition;
 		}
 	}
 

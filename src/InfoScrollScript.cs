@@ -17,12 +17,10 @@ public class InfoScrollScript : MonoBehaviour
 	}
 	
 	public virtual void  SliderChange1 (){ // Called on slider value change
-		float _Y = CreditsYMax - (1 - ((Scrollbar)ScrollBar.GetComponent(typeof(Scrollbar))).value) * (CreditsYMax - CreditsYMin);
-		Vector3 _value = ((RectTransform)Credits.GetComponent(typeof(RectTransform))).localPosition;
-		float y;
-		_value.y = y = _Y;
-		Vector3 _value1;
-		((RectTransform)Credits.GetComponent(typeof(RectTransform))).localPosition = _value1 = _value;
+		float creditsY = CreditsYMax - (1 - ((Scrollbar)ScrollBar.GetComponent(typeof(Scrollbar))).value) * (CreditsYMax - CreditsYMin);
+		Vector3 creditsPosition = ((RectTransform)Credits.GetComponent(typeof(RectTransform))).localPosition;
+		creditsPosition.y = creditsY;
+		((RectTransform)Credits.GetComponent(typeof(RectTransform))).localPosition = creditsPosition;
 	}
 
 	// Main function

@@ -17,12 +17,10 @@ public class InstructionsScript : MonoBehaviour
 	}
 	
 	public virtual void  SliderChange (){ // Called after slider change
-		float _Y = InstructionsYMax - (1 - ((Scrollbar)ScrollBar.GetComponent(typeof(Scrollbar))).value) * (InstructionsYMax - InstructionsYMin);
-		Vector3 _value = ((RectTransform)Instructions.GetComponent(typeof(RectTransform))).localPosition;
-		float y;
-		_value.y = y = _Y;
-		Vector3 _value1;
-		((RectTransform)Instructions.GetComponent(typeof(RectTransform))).localPosition = _value1 = _value;
+		float instructionsY = InstructionsYMax - (1 - ((Scrollbar)ScrollBar.GetComponent(typeof(Scrollbar))).value) * (InstructionsYMax - InstructionsYMin);
+		Vector3 instructionsPosition = ((RectTransform)Instructions.GetComponent(typeof(RectTransform))).localPosition;
+		instructionsPosition.y = instructionsY;
+		((RectTransform)Instructions.GetComponent(typeof(RectTransform))).localPosition = instructionsPosition;
 	}
 
 	// Main function

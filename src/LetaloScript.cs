@@ -236,12 +236,11 @@ public class LetaloScript : MonoBehaviour
             Quaternion rotation = Quaternion.LookRotation(difference, new Vector3(X, 0, Z));
             transform.rotation = rotation;
             
-            float rotation1 =  transform.localRotation.eulerAngles.z + (90 - transform.localRotation.eulerAngles.z)*3/4 ;
-            Quaternion tempRot = transform.localRotation;
-            Vector3 tempAngle = tempRot.eulerAngles;
-            tempAngle.z = rotation1;
-            tempRot.eulerAngles = tempAngle;
-            transform.localRotation = tempRot;
+            Quaternion localRot = transform.localRotation;
+            Vector3 localAngle = localRot.eulerAngles;
+            localAngle.z = transform.localRotation.eulerAngles.z + (90 - transform.localRotation.eulerAngles.z)*3/4 ;
+            localRot.eulerAngles = localAngle;
+            transform.localRotation = localRot;
         }
         
         if (b == 1 && OutOfFuel1 == 2 && endOfGameReached == 0)
@@ -250,12 +249,11 @@ public class LetaloScript : MonoBehaviour
             Quaternion rotation = Quaternion.LookRotation(difference1, new Vector3(X, 0, Z));
             transform.rotation = rotation;
             
-            float rotation1 =  transform.localRotation.eulerAngles.z + (90 - transform.localRotation.eulerAngles.z)*3/4 ;
-            Quaternion tempRot = transform.localRotation;
-            Vector3 tempAngle = tempRot.eulerAngles;
-            tempAngle.z = rotation1;
-            tempRot.eulerAngles = tempAngle;
-            transform.localRotation = tempRot;
+            Quaternion localRot = transform.localRotation;
+            Vector3 localAngle = localRot.eulerAngles;
+            localAngle.z = transform.localRotation.eulerAngles.z + (90 - transform.localRotation.eulerAngles.z)*3/4 ;
+            localRot.eulerAngles = localAngle;
+            transform.localRotation = localRot;
         }
         
     }
@@ -381,20 +379,20 @@ public class LetaloScript : MonoBehaviour
             if (b == 1 && OutOfFuel1 == 0) 
             {
 
-                float step3 = 0.1f * XSpeedLetalo;
-                transform.position = Vector3.MoveTowards (transform.position, SecondaryPointerTransform.position, step3);
+                float step = 0.1f * XSpeedLetalo;
+                transform.position = Vector3.MoveTowards (transform.position, SecondaryPointerTransform.position, step);
             }
             
             if (b == 1 && OutOfFuel1 == 1) 
             {
-                float step3 = 0.1f * XSpeedLetalo;
+                float step = 0.1f * XSpeedLetalo;
                 
                 if (XSpeedLetalo > 1)
                 {
                     XSpeedLetalo -= 0.01f;
                 }
                 
-                transform.position = Vector3.MoveTowards (transform.position, OutOfFuelPointer.transform.position, step3);
+                transform.position = Vector3.MoveTowards (transform.position, OutOfFuelPointer.transform.position, step);
                 
                 if (e == 0)
                 {
@@ -415,14 +413,13 @@ public class LetaloScript : MonoBehaviour
             }
             if (b == 1 && OutOfFuel1 == 2) 
             {
-                float step3 = 0.1f * XSpeedLetalo;
+                float step = 0.1f * XSpeedLetalo;
                 if (XSpeedLetalo > 1)
                 {
                     XSpeedLetalo -= 0.01f;
-                    float xSpeedLetalo = XSpeedLetalo;
-                    ((SecondaryPointerScript)SecondaryPointer.GetComponent (typeof(SecondaryPointerScript))).SpeedUpgrade (xSpeedLetalo);
+                    ((SecondaryPointerScript)SecondaryPointer.GetComponent (typeof(SecondaryPointerScript))).SpeedUpgrade (XSpeedLetalo);
                 }
-                transform.position = Vector3.MoveTowards (transform.position, OutOfFuelPointer.transform.position, step3);
+                transform.position = Vector3.MoveTowards (transform.position, OutOfFuelPointer.transform.position, step);
             }
         
 

@@ -422,8 +422,7 @@ public void FixedUpdate () {
 		}
 
 		if (positionZCloudSwitch == 0 && a != 2){
-		GameObject instantiatedPrefab = null;
-		instantiatedPrefab = (GameObject)Instantiate(cloudPrefab, new Vector3(positionXCloud, positionYCloud, positionZCloud), Quaternion.identity);
+		GameObject instantiatedPrefab = (GameObject)Instantiate(cloudPrefab, new Vector3(positionXCloud, positionYCloud, positionZCloud), Quaternion.identity);
 		
 		Vector3 eulers = instantiatedPrefab.gameObject.transform.rotation.eulerAngles;
 		eulers = new Vector3(0, CloudRotationY, CloudRotationZ);
@@ -438,8 +437,7 @@ public void FixedUpdate () {
 		}
 		
 		if (positionZCloudSwitch == 1 && a != 2){
-		GameObject instantiatedPrefab1 = null;
-		instantiatedPrefab1 = (GameObject)Instantiate(cloudPrefab1, new Vector3(positionXCloud, positionYCloud, positionZCloud), Quaternion.identity);
+		GameObject instantiatedPrefab1 = (GameObject)Instantiate(cloudPrefab1, new Vector3(positionXCloud, positionYCloud, positionZCloud), Quaternion.identity);
 		(instantiatedPrefab1.GetComponent(typeof(CloudScript)) as CloudScript).Transparent(Alpha);
 		Vector3 eulers1 = instantiatedPrefab1.gameObject.transform.rotation.eulerAngles;
 		eulers1 = new Vector3(0, CloudRotationY, CloudRotationZ);

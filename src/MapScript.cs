@@ -19,9 +19,7 @@ public class MapScript : MonoBehaviour {
   public virtual void LetaloLocation() {
     float y = StartLocation + Letalo.position.x / 3140 * PathDistance;
     Vector3 position = ((RectTransform)LetaloImage.GetComponent(typeof(RectTransform))).localPosition;
-    float scratch = default(float);
-    scratch = y;
-    position.y = scratch;
+    position.y = y;
     ((RectTransform)LetaloImage.GetComponent(typeof(RectTransform))).localPosition = position;
   }
 

@@ -4,9 +4,8 @@ using UnityEngine;
 public class MuzzleFlare : MonoBehaviour {
   public GameObject Kamera;
   public virtual void Update() {
-    Vector3 vector = Kamera.transform.position - transform.position;
-    Quaternion rotation = Quaternion.LookRotation(vector, new Vector3(1, 0, 0));
-    transform.rotation = rotation;
+    Vector3 toCamera = Kamera.transform.position - transform.position;
+    transform.rotation = Quaternion.LookRotation(toCamera, new Vector3(1, 0, 0));
   }
 
   public virtual void Main() {

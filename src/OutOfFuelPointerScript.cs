@@ -22,18 +22,12 @@ public class OutOfFuelPointerScript : MonoBehaviour {
     CancelInvoke("Gliding");
     CancelInvoke("SendingSpeed");
     L = Letalo.transform.position;
-    float x = SecondaryPointer.transform.position.x;
     Vector3 position = transform.position;
-    float scratch = default(float);
-    scratch = x;
-    position.x = scratch;
+    position.x = SecondaryPointer.transform.position.x;
     transform.position = position;
-    float y = SecondaryPointer.transform.position.y;
-    Vector3 position1 = transform.position;
-    float scratch1 = default(float);
-    scratch1 = y;
-    position1.y = scratch1;
-    transform.position = position1;
+    position = transform.position;
+    position.y = SecondaryPointer.transform.position.y;
+    transform.position = position;
     InvokeRepeating("Crashing", 0.1f, 0.01f);
   }
 
@@ -42,20 +36,14 @@ public class OutOfFuelPointerScript : MonoBehaviour {
     CancelInvoke("SendingSpeed");
     L = Letalo.transform.position;
     if (transform.position.x <= (L.x + 1)) {
-      float x = transform.position.x + 0.03f;
       Vector3 position = transform.position;
-      float scratch = default(float);
-      scratch = x;
-      position.x = scratch;
+      position.x = transform.position.x + 0.03f;
       transform.position = position;
     }
     if (transform.position.y >= (L.y - 15)) {
-      float x1 = transform.position.y - 0.05f;
-      Vector3 position1 = transform.position;
-      float scratch1 = default(float);
-      scratch1 = x1;
-      position1.y = scratch1;
-      transform.position = position1;
+      Vector3 position = transform.position;
+      position.y = transform.position.y - 0.05f;
+      transform.position = position;
     }
   }
 
@@ -144,13 +132,12 @@ public class OutOfFuelPointerScript : MonoBehaviour {
     Vector3 position = transform.position;
     position.y = y;
     transform.position = position;
-    float x = L.x + Speed / 150 * (SP.x - L.x) + 1;
-    Vector3 position1 = transform.position;
-    position1.x = x;
-    transform.position = position1;
-    Vector3 position2 = transform.position;
-    position2.z = 9;
-    transform.position = position2;
+    position = transform.position;
+    position.x = L.x + Speed / 150 * (SP.x - L.x) + 1;
+    transform.position = position;
+    position = transform.position;
+    position.z = 9;
+    transform.position = position;
   }
 
   public virtual void InformLetalo() {

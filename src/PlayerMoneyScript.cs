@@ -230,37 +230,29 @@ public class PlayerMoneyScript : MonoBehaviour
 
     public virtual void Save()
     {
-        var savedAttemptNr = attemptNr;
         Vector3 statsPosition = StatsSaveLoad.transform.position;
-        statsPosition.y = ((float)savedAttemptNr);
+        statsPosition.y = ((float)attemptNr);
         StatsSaveLoad.transform.position = statsPosition;
-        var saveFlag = 1;
         Vector3 controlPosition = SaveControl.transform.position;
-        controlPosition.x = ((float)saveFlag);
+        controlPosition.x = 1;
         SaveControl.transform.position = controlPosition;
-        var aircraftDestroyed = Enemy1Destroyed;
         Vector3 aircraftPosition = EnemyStatsSaveLoad.transform.position;
-        aircraftPosition.x = ((float)aircraftDestroyed);
+        aircraftPosition.x = ((float)Enemy1Destroyed);
         EnemyStatsSaveLoad.transform.position = aircraftPosition;
-        var truckDestroyed = EnemyTruckDestroyed;
         Vector3 truckPosition = EnemyStatsSaveLoad.transform.position;
-        truckPosition.y = ((float)truckDestroyed);
+        truckPosition.y = ((float)EnemyTruckDestroyed);
         EnemyStatsSaveLoad.transform.position = truckPosition;
-        var whiteTruckDestroyed = EnemyWhiteTruckDestroyed;
         Vector3 whiteTruckPosition = EnemyStatsSaveLoad.transform.position;
-        whiteTruckPosition.z = ((float)whiteTruckDestroyed);
+        whiteTruckPosition.z = ((float)EnemyWhiteTruckDestroyed);
         EnemyStatsSaveLoad.transform.position = whiteTruckPosition;
-        var zeppelinDestroyed = EnemyZeppelinDestroyed;
         Vector3 zeppelinScale = EnemyStatsSaveLoad.transform.localScale;
-        zeppelinScale.x = ((float)zeppelinDestroyed);
+        zeppelinScale.x = ((float)EnemyZeppelinDestroyed);
         EnemyStatsSaveLoad.transform.localScale = zeppelinScale;
-        var flakCannonDestroyed = EnemyFlakCannonDestroyed;
         Vector3 flakCannonScale = EnemyStatsSaveLoad.transform.localScale;
-        flakCannonScale.y = ((float)flakCannonDestroyed);
+        flakCannonScale.y = ((float)EnemyFlakCannonDestroyed);
         EnemyStatsSaveLoad.transform.localScale = flakCannonScale;
-        var buildingDestroyed = EnemyBuildingDestroyed;
         Vector3 buildingScale = EnemyStatsSaveLoad.transform.localScale;
-        buildingScale.z = ((float)buildingDestroyed);
+        buildingScale.z = ((float)EnemyBuildingDestroyed);
         EnemyStatsSaveLoad.transform.localScale = buildingScale;
     }
 
@@ -298,9 +290,8 @@ public class PlayerMoneyScript : MonoBehaviour
         if (BestAttemptNr > attemptNr)
         {
             BestAttemptNr = attemptNr;
-            var bestAttempt = BestAttemptNr;
             Vector3 bestPosition = StatsSaveLoad.transform.position;
-            bestPosition.z = ((float)bestAttempt);
+            bestPosition.z = ((float)BestAttemptNr);
             StatsSaveLoad.transform.position = bestPosition;
             ((BestResultScript)BestResult.GetComponent(typeof(BestResultScript))).SetBestScore();
         }

@@ -187,81 +187,64 @@ public class PlayerUpgradeStatsScript : MonoBehaviour {
 	public virtual void Save() {
 		//machine
 		
-		var fireDamageValue = fireDamageLevelSelected;
 		var machineGunPosX = MachineGunSaveLoad.transform.position;
-		machineGunPosX.x = fireDamageValue;
+		machineGunPosX.x = fireDamageLevelSelected;
 		MachineGunSaveLoad.transform.position = machineGunPosX;
-		var fireRateValue = fireRateLevelSelected;
 		var machineGunPosY = MachineGunSaveLoad.transform.position;
-		machineGunPosY.y = fireRateValue;
+		machineGunPosY.y = fireRateLevelSelected;
 		MachineGunSaveLoad.transform.position = machineGunPosY;
-		var fireCooldownValue = fireCooldownLevelSelected;
 		var machineGunPosZ = MachineGunSaveLoad.transform.position;
-		machineGunPosZ.z = fireCooldownValue;
+		machineGunPosZ.z = fireCooldownLevelSelected;
 		MachineGunSaveLoad.transform.position = machineGunPosZ;
 		//airplane
-		var healthValue = healthLevelSelected;
 		var airplanePosX = AirplaneSaveLoad.transform.position;
-		airplanePosX.x = healthValue;
+		airplanePosX.x = healthLevelSelected;
 		AirplaneSaveLoad.transform.position = airplanePosX;
-		var fuelValue = fuelLevelSelected;
 		var airplanePosY = AirplaneSaveLoad.transform.position;
-		airplanePosY.y = fuelValue;
+		airplanePosY.y = fuelLevelSelected;
 		AirplaneSaveLoad.transform.position = airplanePosY;
-		var speedValue = letaloSpeedLevelSelected;
 		var airplanePosZ = AirplaneSaveLoad.transform.position;
-		airplanePosZ.z = speedValue;
+		airplanePosZ.z = letaloSpeedLevelSelected;
 		AirplaneSaveLoad.transform.position = airplanePosZ;
-		var radarValue = radarLevelSelected;
 		var airplaneScaleX = AirplaneSaveLoad.transform.localScale;
-		airplaneScaleX.x = radarValue;
+		airplaneScaleX.x = radarLevelSelected;
 		AirplaneSaveLoad.transform.localScale = airplaneScaleX;
 		//Rockets
-		var rocketDamageValue = rocketDamageLevelSelected;
 		var rocketsPosX = RocketsSaveLoad.transform.position;
-		rocketsPosX.x = rocketDamageValue;
+		rocketsPosX.x = rocketDamageLevelSelected;
 		RocketsSaveLoad.transform.position = rocketsPosX;
-		var rocketFireRateValue = rocketFireRateLevelSelected;
 		var rocketsPosY = RocketsSaveLoad.transform.position;
-		rocketsPosY.y = rocketFireRateValue;
+		rocketsPosY.y = rocketFireRateLevelSelected;
 		RocketsSaveLoad.transform.position = rocketsPosY;
-		var rocketAmountValue = rocketAmountLevelSelected;
 		var rocketsPosZ = RocketsSaveLoad.transform.position;
-		rocketsPosZ.z = rocketAmountValue;
+		rocketsPosZ.z = rocketAmountLevelSelected;
 		RocketsSaveLoad.transform.position = rocketsPosZ;
-		var rocketSystemValue = rocketSystemBought;
 		var rocketsScaleX = RocketsSaveLoad.transform.localScale;
-		rocketsScaleX.x = rocketSystemValue;
+		rocketsScaleX.x = rocketSystemBought;
 		RocketsSaveLoad.transform.localScale = rocketsScaleX;
-		var rocketTrackingValue = rocketTrackingSystemBought;
 		var rocketsScaleY = RocketsSaveLoad.transform.localScale;
-		rocketsScaleY.y = rocketTrackingValue;
+		rocketsScaleY.y = rocketTrackingSystemBought;
 		RocketsSaveLoad.transform.localScale = rocketsScaleY;
 		//Bombs
-		var bombDamageValue = bombDamageLevelSelected;
 		var bombsPosX = BombsSaveLoad.transform.position;
-		bombsPosX.x = bombDamageValue;
+		bombsPosX.x = bombDamageLevelSelected;
 		BombsSaveLoad.transform.position = bombsPosX;
-		var bombFireRateValue = bombFireRateLevelSelected;
 		var bombsPosY = BombsSaveLoad.transform.position;
-		bombsPosY.y = bombFireRateValue;
+		bombsPosY.y = bombFireRateLevelSelected;
 		BombsSaveLoad.transform.position = bombsPosY;
-		var bombAmountValue = bombAmountLevelSelected;
 		var bombsPosZ = BombsSaveLoad.transform.position;
-		bombsPosZ.z = bombAmountValue;
+		bombsPosZ.z = bombAmountLevelSelected;
 		BombsSaveLoad.transform.position = bombsPosZ;
-		var bombSystemValue = bombSystemBought;
 		var bombsScaleX = BombsSaveLoad.transform.localScale;
-		bombsScaleX.x = bombSystemValue;
+		bombsScaleX.x = bombSystemBought;
 		BombsSaveLoad.transform.localScale = bombsScaleX;
 		//stats
 		var moneyValue = money/10000;
 		var statsPosX = StatsSaveLoad.transform.position;
 		statsPosX.x = moneyValue;
 		StatsSaveLoad.transform.position = statsPosX;
-		int savedFlag = 1;
 		var saveControlPosX = SaveControl.transform.position;
-		saveControlPosX.x = savedFlag;
+		saveControlPosX.x = 1;
 		SaveControl.transform.position = saveControlPosX;
 	}
 	
@@ -285,7 +268,7 @@ public class PlayerUpgradeStatsScript : MonoBehaviour {
 			((Text)RocketDamageLevelStatsText.GetComponent(typeof(Text))).text = "NOT AVAILABLE";
 			((Text)RocketFireRateLevelStatsText.GetComponent(typeof(Text))).text = null;
 			((Text)RocketAmountLevelStatsText.GetComponent(typeof(Text))).text = null;
-			((Behaviour)((Text)RocketTrackingSystemStatsText.GetComponent(typeof(Text)))).enabled = false;
+			((Text)RocketTrackingSystemStatsText.GetComponent(typeof(Text))).enabled = false;
 		}
 		if (bombSystemBought==0) {
 			((Text)BombDamageLevelStatsText.GetComponent(typeof(Text))).text = "NOT AVAILABLE";
@@ -2451,7 +2434,7 @@ public class PlayerUpgradeStatsScript : MonoBehaviour {
 		((CanvasControlScript)CanvasControl.GetComponent(typeof(CanvasControlScript))).RocketsBought();
 		((SecondaryPointerScript)SecondaryPointer.GetComponent(typeof(SecondaryPointerScript))).RocketEnabled();
 		((BombManagerScript)BombManager.GetComponent(typeof(BombManagerScript))).RocketEnabled();
-		((Behaviour)((Text)RocketTrackingSystemStatsText.GetComponent(typeof(Text)))).enabled = true;
+		((Text)RocketTrackingSystemStatsText.GetComponent(typeof(Text))).enabled = true;
 		((IndicatorScript)Indicators.GetComponent(typeof(IndicatorScript))).rocketEnabled();
 		rocketSystemBought=1;
 		if (rocketSystemBought==1&&bombSystemBought==0)((Image)LetaloPic.GetComponent(typeof(Image))).overrideSprite = LetaloRocket;;
@@ -2472,7 +2455,7 @@ public class PlayerUpgradeStatsScript : MonoBehaviour {
 			((Text)AvailableFundsValue.GetComponent(typeof(Text))).text = money.ToString()+"$";
 			((IndicatorScript)Indicators.GetComponent(typeof(IndicatorScript))).rocketEnabled();
 			rocketSystemBought=1;
-			((Behaviour)((Text)RocketTrackingSystemStatsText.GetComponent(typeof(Text)))).enabled = true;
+			((Text)RocketTrackingSystemStatsText.GetComponent(typeof(Text))).enabled = true;
 			UpgradeStats();
 			Save();
 			if (rocketSystemBought==1&&bombSystemBought==0)((Image)LetaloPic.GetComponent(typeof(Image))).overrideSprite = LetaloRocket;;

@@ -50,16 +50,16 @@ public class RocketScript1 : MonoBehaviour
     public virtual void Launch()
 {
 	if(a==0){
-float i=-3;
+float launchSpeed=-3;
 		
 		ShotTaken=1;
 		rigidbody.velocity = new Vector3(0,0,0);
-		float vertical1 = rocketHolder1.transform.position.y-SecondaryPointer.transform.position.y;
+		float heightAbovePointer = rocketHolder1.transform.position.y-SecondaryPointer.transform.position.y;
 			
-        if (vertical1 >= 0){
-			i=i-vertical1*2/8;
+        if (heightAbovePointer >= 0){
+			launchSpeed=launchSpeed-heightAbovePointer*2/8;
 			}
-		Vector3 force = transform.TransformDirection(i, 0, 0);
+		Vector3 force = transform.TransformDirection(launchSpeed, 0, 0);
 		rigidbody.velocity = force;
 		transform.parent = null;
 		
@@ -90,19 +90,18 @@ float i=-3;
 		Invoke("Vrnitev",1);
 		LaunchPositionX=transform.position.x;
 		
-		Vector3 g = SecondaryPointer.transform.position;
-		g.z = 11;
-		Vector3 g1 = transform.position;
-		g1.z = 11;
+		Vector3 pointerPosition = SecondaryPointer.transform.position;
+		pointerPosition.z = 11;
+		Vector3 rocketPosition = transform.position;
+		rocketPosition.z = 11;
 
-		Vector3 h = new Vector3(g1.x+10, (g.y-g1.y)*10/(g.x-g1.x)+g1.y, 11);
-		direction=h-transform.position;
+		Vector3 aimPoint = new Vector3(rocketPosition.x+10, (pointerPosition.y-rocketPosition.y)*10/(pointerPosition.x-rocketPosition.x)+rocketPosition.y, 11);
+		direction=aimPoint-transform.position;
 	
-		Transform k;
-		var depth = 11;
-		Vector3 v = transform.position;
-		v.z = depth;
-		transform.position = v;
+		Transform explosionTransform;
+		Vector3 position = transform.position;
+		position.z = 11;
+		transform.position = position;
 		c=1;//moving forward
 		d=1;
 	
@@ -110,9 +109,9 @@ float i=-3;
 		if (transform.position.y<=0.9f){
 			PogonDim1.particleEmitter.emit=false;
 			renderer.enabled=false;
-			k = (Transform)Instantiate(explosion, transform.position, Quaternion.identity);
-			RocketExplosionScript s = (RocketExplosionScript)k.GetComponent(typeof(RocketExplosionScript));
-      			s.GrassHit(); 
+			explosionTransform = (Transform)Instantiate(explosion, transform.position, Quaternion.identity);
+			RocketExplosionScript explosionScript = (RocketExplosionScript)explosionTransform.GetComponent(typeof(RocketExplosionScript));
+      			explosionScript.GrassHit(); 
 			a=0;
 			b=1;
 			RocketLaunchAudio.Stop();
@@ -136,9 +135,9 @@ float i=-3;
 				PogonDim1.particleEmitter.emit=false;
 				renderer.enabled=false;
 				
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
-				RocketExplosionScript s = (RocketExplosionScript)n.GetComponent(typeof(RocketExplosionScript));
-      				s.GrassHit();
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				RocketExplosionScript explosionScript = (RocketExplosionScript)explosionTransform.GetComponent(typeof(RocketExplosionScript));
+      				explosionScript.GrassHit();
 				a=0;
 				
 				b=1;
@@ -155,8 +154,8 @@ float i=-3;
 				PogonDim1.particleEmitter.emit=false;
 				renderer.enabled=false;
 				
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
-				n.transform.parent = Enemy1.transform;
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				explosionTransform.transform.parent = Enemy1.transform;
 				d=1;
 				e=1;
 				a=0;
@@ -166,8 +165,8 @@ float i=-3;
 				
 				RocketLaunchAudio.Stop();
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 			}
 			
 			if(hit.transform.name=="EnemyZeppelin" && hit.distance<=0.6f && a==1 )
@@ -180,8 +179,8 @@ float i=-3;
 				p.x = p.x+1;
 				hit.point = p;
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
-				n.transform.parent = EnemyZeppelin.transform;
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				explosionTransform.transform.parent = EnemyZeppelin.transform;
 				d=1;
 				e=1;
 				a=0;
@@ -189,8 +188,8 @@ float i=-3;
 				b=1;
 				HitNr=2;
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -205,8 +204,8 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
-				n.transform.parent = EnemyTruck.transform;				
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				explosionTransform.transform.parent = EnemyTruck.transform;				
 				d=1;
 				e=1;
 				a=0;
@@ -214,8 +213,8 @@ float i=-3;
 				HitNr=3;
 				
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -231,16 +230,16 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
-				n.transform.parent = EnemyWhiteTruck.transform;				
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				explosionTransform.transform.parent = EnemyWhiteTruck.transform;				
 				d=1;
 				e=1;
 				a=0;
 				b=1;
 				HitNr=4;
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -251,8 +250,8 @@ float i=-3;
 				PogonDim1.particleEmitter.emit=false;
 				renderer.enabled=false;
 				
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
-				n.transform.parent = EnemyFlakCannon.transform;
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				explosionTransform.transform.parent = EnemyFlakCannon.transform;
 				d=1;
 				e=1;
 				a=0;
@@ -260,8 +259,8 @@ float i=-3;
 				b=1;
 				HitNr=5;
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -278,15 +277,15 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
 				b=1;
 				HitNr=6;
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -302,15 +301,15 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
 				b=1;
 				HitNr=7;
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -326,15 +325,15 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
 				b=1;
 				HitNr=8;
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -350,15 +349,15 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
 				b=1;
 				HitNr=9;
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -374,15 +373,15 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
 				b=1;
 				HitNr=10;
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -397,15 +396,15 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
 				b=1;
 				HitNr=11;
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -421,15 +420,15 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
 				b=1;
 				HitNr=12;
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-      					w.RocketHitEnemy(HitNr);
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+      					weapon.RocketHitEnemy(HitNr);
 				
 				RocketLaunchAudio.Stop();
 			}
@@ -446,28 +445,28 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
 				b=1;
 				
-				GooseMainScript g = (GooseMainScript)GooseMain.GetComponent(typeof(GooseMainScript));
-				g.Hit();
+				GooseMainScript gooseMainScript = (GooseMainScript)GooseMain.GetComponent(typeof(GooseMainScript));
+				gooseMainScript.Hit();
 				
 				if (Vector3.Distance(new Vector3(transform.position.x,transform.position.y,10),Goose1.transform.position) <= 1){
-				Goose1MainScript i = (Goose1MainScript)Goose1.GetComponent(typeof(Goose1MainScript));
-				i.Hit();}
+				Goose1MainScript goose1Script = (Goose1MainScript)Goose1.GetComponent(typeof(Goose1MainScript));
+				goose1Script.Hit();}
 				
 				if (Vector3.Distance(new Vector3(transform.position.x,transform.position.y,10),Goose2.transform.position) <= 1){
-				Goose2MainScript j = (Goose2MainScript)Goose2.GetComponent(typeof(Goose2MainScript));
-				j.Hit();}
+				Goose2MainScript goose2Script = (Goose2MainScript)Goose2.GetComponent(typeof(Goose2MainScript));
+				goose2Script.Hit();}
 				
 				RocketLaunchAudio.Stop();
 				
 				
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-				w.RocketExplosionSound();
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+				weapon.RocketExplosionSound();
 			}
 			if(hit.transform.name=="Goose1" && hit.distance<=0.6f && a==1 )
 			{
@@ -480,27 +479,27 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
 				b=1;
-				Goose1MainScript g = (Goose1MainScript)Goose1.GetComponent(typeof(Goose1MainScript));
-				g.Hit();
+				Goose1MainScript goose1Script = (Goose1MainScript)Goose1.GetComponent(typeof(Goose1MainScript));
+				goose1Script.Hit();
 				
 
 				if (Vector3.Distance(new Vector3(transform.position.x,transform.position.y,10),GooseMain.transform.position) <= 1){
-				GooseMainScript i = (GooseMainScript)GooseMain.GetComponent(typeof(GooseMainScript));
-				i.Hit();}
+				GooseMainScript gooseMainScript = (GooseMainScript)GooseMain.GetComponent(typeof(GooseMainScript));
+				gooseMainScript.Hit();}
 				
 				if (Vector3.Distance(new Vector3(transform.position.x,transform.position.y,10),Goose2.transform.position) <= 1){
-				Goose2MainScript j = (Goose2MainScript)Goose2.GetComponent(typeof(Goose2MainScript));
-				j.Hit();}
+				Goose2MainScript goose2Script = (Goose2MainScript)Goose2.GetComponent(typeof(Goose2MainScript));
+				goose2Script.Hit();}
 				
 				RocketLaunchAudio.Stop();
 
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-				w.RocketExplosionSound();
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+				weapon.RocketExplosionSound();
 			}
 			
 			if(hit.transform.name=="Goose2" && hit.distance<=0.6f && a==1 )
@@ -514,26 +513,26 @@ float i=-3;
 				hit.point = p;
 
 
-				Transform n = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
 				b=1;
-				Goose2MainScript g = (Goose2MainScript)Goose2.GetComponent(typeof(Goose2MainScript));
-				g.Hit();
+				Goose2MainScript goose2Script = (Goose2MainScript)Goose2.GetComponent(typeof(Goose2MainScript));
+				goose2Script.Hit();
 				
 				if (Vector3.Distance(new Vector3(transform.position.x,transform.position.y,10),GooseMain.transform.position) <= 1){
-				GooseMainScript i = (GooseMainScript)GooseMain.GetComponent(typeof(GooseMainScript));
-				i.Hit();}
+				GooseMainScript gooseMainScript = (GooseMainScript)GooseMain.GetComponent(typeof(GooseMainScript));
+				gooseMainScript.Hit();}
 				
 				if (Vector3.Distance(new Vector3(transform.position.x,transform.position.y,10),Goose1.transform.position) <= 1){
-				Goose1MainScript j = (Goose1MainScript)Goose1.GetComponent(typeof(Goose1MainScript));
-				j.Hit();}
+				Goose1MainScript goose1Script = (Goose1MainScript)Goose1.GetComponent(typeof(Goose1MainScript));
+				goose1Script.Hit();}
 				
 				RocketLaunchAudio.Stop();
 				
-				Weapon1 w = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
-				w.RocketExplosionSound();
+				Weapon1 weapon = (Weapon1)weapon1.GetComponent(typeof(Weapon1));
+				weapon.RocketExplosionSound();
 				
 			}
 		}
@@ -546,12 +545,11 @@ float i=-3;
 			ForceMultiplier=6;
 			b=0;
 			if (d==1 && e==1){//d-moving forward, e-target exists
-			Transform t;
-			t= Enemy1.transform;
-			float k = t.position.x;
-			float l = t.position.y;
+			Transform targetTransform = Enemy1.transform;
+			float x = targetTransform.position.x;
+			float y = targetTransform.position.y;
 			
-					direction=5*(new Vector3(k,l,11)-transform.position);
+					direction=5*(new Vector3(x,y,11)-transform.position);
 					Quaternion lookRotation = Quaternion.LookRotation(direction,new Vector3(0,0,1));
 					transform.rotation = Quaternion.Lerp(transform.rotation,lookRotation, 0.1f);
 					ForceMultiplier=2;
@@ -565,10 +563,9 @@ float i=-3;
 			ForceMultiplier=6;
 			b=0;
 			if (d==1 && e==1){//d-moving forward, e-target exists
-			Transform t;
-			t= EnemyTruck.transform;
-			float x = t.position.x-1;
-			float y = t.position.y;
+			Transform targetTransform = EnemyTruck.transform;
+			float x = targetTransform.position.x-1;
+			float y = targetTransform.position.y;
 			
 					direction=5*(new Vector3(x,y,11)-transform.position);
 					Quaternion lookRotation = Quaternion.LookRotation(direction,new Vector3(0,0,1));
@@ -585,10 +582,9 @@ float i=-3;
 			ForceMultiplier=6;
 			b=0;
 			if (d==1 && e==1){//d-moving forward, e-target exists
-			Transform t;
-			t= EnemyZeppelin.transform;
-			float x = t.position.x-1;
-			float y = t.position.y;
+			Transform targetTransform = EnemyZeppelin.transform;
+			float x = targetTransform.position.x-1;
+			float y = targetTransform.position.y;
 			
 					direction=5*(new Vector3(x,y,11)-transform.position);
 					Quaternion lookRotation = Quaternion.LookRotation(direction,new Vector3(0,0,1));
@@ -604,10 +600,9 @@ float i=-3;
 			ForceMultiplier=6;
 			b=0;
 			if (d==1 && e==1){//d-moving forward, e-target exists
-			Transform t;
-			t= EnemyFlakCannon.transform;
-			float x = t.position.x;
-			float y = t.position.y;
+			Transform targetTransform = EnemyFlakCannon.transform;
+			float x = targetTransform.position.x;
+			float y = targetTransform.position.y;
 			
 					direction=5*(new Vector3(x,y,11)-transform.position);
 					Quaternion lookRotation = Quaternion.LookRotation(direction,new Vector3(0,0,1));
@@ -623,10 +618,9 @@ float i=-3;
 			ForceMultiplier=6;
 			b=0;
 			if (d==1 && e==1){//d-moving forward, e-target exists
-			Transform t;
-			t= EnemyWhiteTruck.transform;
-			float x = t.position.x-1;
-			float y = t.position.y;
+			Transform targetTransform = EnemyWhiteTruck.transform;
+			float x = targetTransform.position.x-1;
+			float y = targetTransform.position.y;
 			
 					direction=5*(new Vector3(x,y,11)-transform.position);
 					Quaternion lookRotation = Quaternion.LookRotation(direction,new Vector3(0,0,1));

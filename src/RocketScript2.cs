@@ -77,14 +77,14 @@ public class RocketScript2 : MonoBehaviour
         c = 0;
         Invoke("Vrnitev", 1);
         LaunchPositionX = transform.position.x;
-        var p1 = SecondaryPointer.transform.position;
-        p1.z = 11;
-        var p2 = transform.position;
-        p2.z = 11;
+        var pointerPosition = SecondaryPointer.transform.position;
+        pointerPosition.z = 11;
+        var rocketPosition = transform.position;
+        rocketPosition.z = 11;
         
-        var E = new Vector3(p2.x+10, (p1.y-p2.y)*10/(p1.x-p2.x)+p2.y, 11);
-        direction = E - transform.position;
-        Transform expl;
+        var aimPoint = new Vector3(rocketPosition.x+10, (pointerPosition.y-rocketPosition.y)*10/(pointerPosition.x-rocketPosition.x)+rocketPosition.y, 11);
+        direction = aimPoint - transform.position;
+        Transform explosionTransform;
         var pos = transform.position;
         pos.z = 11;
         transform.position = pos;
@@ -94,8 +94,8 @@ public class RocketScript2 : MonoBehaviour
         {
             PogonDim2.GetComponent<ParticleEmitter>().emit = false;
             GetComponent<Renderer>().enabled = false;
-            expl = (Transform) Instantiate(explosion.gameObject.transform, transform.position, Quaternion.identity);
-            expl.GetComponent<RocketExplosionScript>().GrassHit();
+            explosionTransform = (Transform) Instantiate(explosion.gameObject.transform, transform.position, Quaternion.identity);
+            explosionTransform.GetComponent<RocketExplosionScript>().GrassHit();
             a = 0;
             b = 1;
             RocketLaunchAudio.Stop();
@@ -117,8 +117,8 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        var grass = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
-                        grass.GetComponent<RocketExplosionScript>().GrassHit();
+                        var explosionTransform = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
+                        explosionTransform.GetComponent<RocketExplosionScript>().GrassHit();
                         a = 0;
                         b = 1;
                         RocketLaunchAudio.Stop();
@@ -131,8 +131,8 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        var enemy1 = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
-                        enemy1.transform.parent = Enemy1.transform;
+                        var explosionTransform = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
+                        explosionTransform.transform.parent = Enemy1.transform;
                         d = 1;
                         e = 1;
                         a = 0;
@@ -148,8 +148,8 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        var truck = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
-                        truck.transform.parent = EnemyTruck.transform;
+                        var explosionTransform = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
+                        explosionTransform.transform.parent = EnemyTruck.transform;
                         d = 1;
                         e = 1;
                         a = 0;
@@ -165,12 +165,11 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float zeppx = hit.point.x + 1;
-                        var zeppz = hit.point;
-                        zeppz.x = zeppx;
-                        hit.point = zeppz;
-                        var zepp = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
-                        zepp.transform.parent = EnemyZeppelin.transform;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
+                        var explosionTransform = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
+                        explosionTransform.transform.parent = EnemyZeppelin.transform;
                         d = 1;
                         e = 1;
                         a = 0;
@@ -186,8 +185,8 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        var fflak1 = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
-                        fflak1.transform.parent = EnemyFlakCannon.transform;
+                        var explosionTransform = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
+                        explosionTransform.transform.parent = EnemyFlakCannon.transform;
                         d = 1;
                         e = 1;
                         a = 0;
@@ -203,12 +202,11 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
-                        var ouch = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
-                        ouch.transform.parent = EnemyWhiteTruck.transform;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
+                        var explosionTransform = (Transform) Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
+                        explosionTransform.transform.parent = EnemyWhiteTruck.transform;
                         d = 1;
                         e = 1;
                         a = 0;
@@ -224,10 +222,9 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
                         Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
                         d = 1;
                         e = 1;
@@ -244,10 +241,9 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
                         Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
                         d = 1;
                         e = 1;
@@ -264,10 +260,9 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
                         Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
                         d = 1;
                         e = 1;
@@ -284,10 +279,9 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
                         Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
                         d = 1;
                         e = 1;
@@ -304,10 +298,9 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
                         Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
                         d = 1;
                         e = 1;
@@ -324,10 +317,9 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
                         Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
                         d = 1;
                         e = 1;
@@ -344,10 +336,9 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
                         Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
                         d = 1;
                         e = 1;
@@ -364,10 +355,9 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
                         Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
                         d = 1;
                         e = 1;
@@ -393,10 +383,9 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
                         Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
                         d = 1;
                         e = 1;
@@ -421,10 +410,9 @@ public class RocketScript2 : MonoBehaviour
                     {
                         PogonDim2.GetComponent<ParticleEmitter>().emit = false;
                         GetComponent<Renderer>().enabled = false;
-                        float ouchx = hit.point.x + 1;
-                        var ouchz = hit.point;
-                        ouchz.x = ouchx;
-                        hit.point = ouchz;
+                        var shiftedPoint = hit.point;
+                        shiftedPoint.x = hit.point.x + 1;
+                        hit.point = shiftedPoint;
                         Instantiate(explosion.gameObject.transform, hit.point, Quaternion.identity);
                         d = 1;
                         e = 1;
@@ -457,12 +445,12 @@ public class RocketScript2 : MonoBehaviour
                 b = 0;
                 if (d == 1 && e == 1)
                 {
-                    var BT = Enemy1.transform;
-                    var x = BT.position.x;
-                    var y = BT.position.y;
+                    var targetTransform = Enemy1.transform;
+                    var x = targetTransform.position.x;
+                    var y = targetTransform.position.y;
                     direction = 5 * (new Vector3(x, y, 11) - transform.position);
-                    var LAtros = Quaternion.LookRotation(direction, new Vector3(0, 0, 1));
-                    transform.rotation = Quaternion.Lerp(transform.rotation, LAtros, 0.1f);
+                    var lookRotation = Quaternion.LookRotation(direction, new Vector3(0, 0, 1));
+                    transform.rotation = Quaternion.Lerp(transform.rotation, lookRotation, 0.1f);
                     ForceMultiplier = 2;
                 }
                 GetComponent<Rigidbody>().AddForce(ForceMultiplier * direction, ForceMode.Acceleration);
@@ -473,12 +461,12 @@ public class RocketScript2 : MonoBehaviour
                 b = 0;
                 if (d == 1 && e == 1)
                 {
-                    var BT = EnemyTruck.transform;
-                    var x = BT.position.x - 1;
-                    var y = BT.position.y;
+                    var targetTransform = EnemyTruck.transform;
+                    var x = targetTransform.position.x - 1;
+                    var y = targetTransform.position.y;
                     direction = 5 * (new Vector3(x, y, 11) - transform.position);
-                    var LAtros = Quaternion.LookRotation(direction, new Vector3(0, 0, 1));
-                    transform.rotation = Quaternion.Lerp(transform.rotation, LAtros, 0.1f);
+                    var lookRotation = Quaternion.LookRotation(direction, new Vector3(0, 0, 1));
+                    transform.rotation = Quaternion.Lerp(transform.rotation, lookRotation, 0.1f);
                     ForceMultiplier = 2;
                 }
                 GetComponent<Rigidbody>().AddForce(ForceMultiplier * direction, ForceMode.Acceleration);
@@ -489,12 +477,12 @@ public class RocketScript2 : MonoBehaviour
                 b = 0;
                 if (d == 1 && e == 1)
                 {
-                    var BT = EnemyZeppelin.transform;
-                    var x = BT.position.x - 1;
-                    var y = BT.position.y;
+                    var targetTransform = EnemyZeppelin.transform;
+                    var x = targetTransform.position.x - 1;
+                    var y = targetTransform.position.y;
                     direction = 5 * (new Vector3(x, y, 11) - transform.position);
-                    var LAtros = Quaternion.LookRotation(direction, new Vector3(0, 0, 1));
-                    transform.rotation = Quaternion.Lerp(transform.rotation, LAtros, 0.1f);
+                    var lookRotation = Quaternion.LookRotation(direction, new Vector3(0, 0, 1));
+                    transform.rotation = Quaternion.Lerp(transform.rotation, lookRotation, 0.1f);
                     ForceMultiplier = 2;
                 }
                 GetComponent<Rigidbody>().AddForce(ForceMultiplier * direction, ForceMode.Acceleration);
@@ -505,12 +493,12 @@ public class RocketScript2 : MonoBehaviour
                 b = 0;
                 if (d == 1 && e == 1)
                 {
-                    var BT = EnemyFlakCannon.transform;
-                    var x = BT.position.x;
-                    var y = BT.position.y;
+                    var targetTransform = EnemyFlakCannon.transform;
+                    var x = targetTransform.position.x;
+                    var y = targetTransform.position.y;
                     direction = 5 * (new Vector3(x, y, 11) - transform.position);
-                    var LAtros = Quaternion.LookRotation(direction, new Vector3(0, 0, 1));
-                    transform.rotation = Quaternion.Lerp(transform.rotation, LAtros, 0.1f);
+                    var lookRotation = Quaternion.LookRotation(direction, new Vector3(0, 0, 1));
+                    transform.rotation = Quaternion.Lerp(transform.rotation, lookRotation, 0.1f);
                     ForceMultiplier = 2;
                 }
                 GetComponent<Rigidbody>().AddForce(ForceMultiplier * direction, ForceMode.Acceleration);
@@ -521,12 +509,12 @@ public class RocketScript2 : MonoBehaviour
                 b = 0;
                 if (d == 1 && e == 1)
                 {
-                    Transform bt = EnemyWhiteTruck.transform;
-                    var x = bt.position.x - 1;
-                    var y = bt.position.y;
+                    Transform targetTransform = EnemyWhiteTruck.transform;
+                    var x = targetTransform.position.x - 1;
+                    var y = targetTransform.position.y;
                     direction = 5 * (new Vector3(x, y, 11) - transform.position);
-                    var LAtros = Quaternion.LookRotation(direction, new Vector3(0, 0, 1));
-                    transform.rotation = Quaternion.Lerp(transform.rotation, LAtros, 0.1f);
+                    var lookRotation = Quaternion.LookRotation(direction, new Vector3(0, 0, 1));
+                    transform.rotation = Quaternion.Lerp(transform.rotation, lookRotation, 0.1f);
                     ForceMultiplier = 2;
                 }
                 GetComponent<Rigidbody>().AddForce(ForceMultiplier * direction, ForceMode.Acceleration);

@@ -179,31 +179,31 @@ public class SecondaryPointerScript : MonoBehaviour {
 	public virtual void FixedUpdate() {
 		if (autoPilot == 0) {
 			if (StartSlerping == 1 && CloseToPlaneInt == 0) {
-				Vector3 vector = PrimaryPointerGhost.transform.position;
-				transform.position = Vector3.Lerp(transform.position, new Vector3(vector.x, vector.y, 9), slerpSpeed);
+				Vector3 ghostPosition = PrimaryPointerGhost.transform.position;
+				transform.position = Vector3.Lerp(transform.position, new Vector3(ghostPosition.x, ghostPosition.y, 9), slerpSpeed);
 			}
 			if (StartSlerping == 1 && OutOfFuel1 == 1) {
-				Vector3 vector1 = PrimaryPointerGhost.transform.position;
-				transform.position = Vector3.Lerp(transform.position, new Vector3(vector1.x, vector1.y, 9), slerpSpeed);
+				Vector3 ghostPosition = PrimaryPointerGhost.transform.position;
+				transform.position = Vector3.Lerp(transform.position, new Vector3(ghostPosition.x, ghostPosition.y, 9), slerpSpeed);
 			}
 			if (StartSlerping == 1 && CloseToPlaneInt == 1 && OutOfFuel1 == 0) {
-				Vector3 vector2 = PrimaryPointerGhost.transform.position;
-				Vector3 vector3 = Kamera.transform.position;
-				Vector3 vector4 = Letalo.transform.position;
-				float num = ((vector4.y - vector2.y) * (vector3.x - vector4.x) - vector3.y * (vector2.x - vector4.x)) / (vector4.x - vector2.x);
-				if (vector4.y <= 5.5f) {
-					num = ((vector2.y - vector4.y) * (vector3.x - vector4.x) + vector4.y * (vector2.x - vector4.x)) / (vector2.x - vector4.x);
+				Vector3 ghostPosition = PrimaryPointerGhost.transform.position;
+				Vector3 cameraPosition = Kamera.transform.position;
+				Vector3 planePosition = Letalo.transform.position;
+				float targetY = ((planePosition.y - ghostPosition.y) * (cameraPosition.x - planePosition.x) - cameraPosition.y * (ghostPosition.x - planePosition.x)) / (planePosition.x - ghostPosition.x);
+				if (planePosition.y <= 5.5f) {
+					targetY = ((ghostPosition.y - planePosition.y) * (cameraPosition.x - planePosition.x) + planePosition.y * (ghostPosition.x - planePosition.x)) / (ghostPosition.x - planePosition.x);
 				}
-				if (num >= 40) {
-					num = 40f;
+				if (targetY >= 40) {
+					targetY = 40f;
 				}
-				float num1 = vector3.x + 3;
-				float num2 = (vector2.y - vector4.y) * (num1 - vector4.x) / (vector2.x - vector4.x) + vector4.y;
+				float forwardX = cameraPosition.x + 3;
+				float forwardY = (ghostPosition.y - planePosition.y) * (forwardX - planePosition.x) / (ghostPosition.x - planePosition.x) + planePosition.y;
 				if (moveForward == 0) {
-					transform.position = Vector3.Lerp(transform.position, new Vector3(vector3.x, num, 9), slerpSpeed);
+					transform.position = Vector3.Lerp(transform.position, new Vector3(cameraPosition.x, targetY, 9), slerpSpeed);
 				}
 				if (moveForward == 1) {
-					transform.position = Vector3.Lerp(transform.position, new Vector3(num1, num2, 9), slerpSpeed);
+					transform.position = Vector3.Lerp(transform.position, new Vector3(forwardX, forwardY, 9), slerpSpeed);
 				}
 			}
 		}

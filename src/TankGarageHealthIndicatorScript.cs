@@ -17,10 +17,9 @@ public class TankGarageHealthIndicatorScript : MonoBehaviour {
 	public virtual void TankGarageWeapon1Hit(object tankGarageHealth) {
 		renderer.enabled = true;
 		TankGarageHealth = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(tankGarageHealth);
-		float num = (TankGarageHealth / TankGarageHealthStart) * 0.3f;
-		Vector3 vector = transform.localScale;
-		var local = vector.x = num;
-		transform.localScale = vector;
+		Vector3 scale = transform.localScale;
+		scale.x = (TankGarageHealth / TankGarageHealthStart) * 0.3f;
+		transform.localScale = scale;
 	}
 	
 	public virtual void TankGarageHealthSet(object tankGarageHealthStart) {

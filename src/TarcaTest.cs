@@ -17,38 +17,33 @@ public class TarcaTest : MonoBehaviour {
 	
 	public virtual void FixedUpdate() {
 		if (transform.position.x <= Kamera.transform.position.x - 10) {
-			float num = Kamera.transform.position.x + 10;
-			Vector3 vector = transform.position;
-			var local = vector.x = num;
-			transform.position = vector;
+			Vector3 wrappedPosition = transform.position;
+			wrappedPosition.x = Kamera.transform.position.x + 10;
+			transform.position = wrappedPosition;
 		}
 		if (a % 2 == 0) {
-			float num1 = transform.position.y + 0.03f;
-			Vector3 vector1 = transform.position;
-			var local1 = vector1.y = num1;
-			transform.position = vector1;
+			Vector3 raisedPosition = transform.position;
+			raisedPosition.y = transform.position.y + 0.03f;
+			transform.position = raisedPosition;
 		}
 		if (!(a % 2 == 0)) {
-			float num2 = transform.position.y - 0.03f;
-			Vector3 vector2 = transform.position;
-			var local2 = vector2.y = num2;
-			transform.position = vector2;
+			Vector3 loweredPosition = transform.position;
+			loweredPosition.y = transform.position.y - 0.03f;
+			transform.position = loweredPosition;
 		}
-		float num3 = transform.position.x + 0.03f;
-		Vector3 vector3 = transform.position;
-		var local3 = vector3.x = num3;
-		transform.position = vector3;
+		Vector3 advancedPosition = transform.position;
+		advancedPosition.x = transform.position.x + 0.03f;
+		transform.position = advancedPosition;
 	}
 	
 	public virtual void RocketImpact() {
-		float num = Kamera.transform.position.x + 10;
-		Vector3 vector = transform.position;
-		var local = vector.x = num;
-		transform.position = vector;
-		int num1 = (int)Mathf.Floor(Random.Range(4, 20));
-		Vector3 vector1 = transform.position;
-		var local1 = vector1.y = num1;
-		transform.position = vector1;
+		Vector3 aheadPosition = transform.position;
+		aheadPosition.x = Kamera.transform.position.x + 10;
+		transform.position = aheadPosition;
+		int randomHeight = (int)Mathf.Floor(Random.Range(4, 20));
+		Vector3 heightPosition = transform.position;
+		heightPosition.y = randomHeight;
+		transform.position = heightPosition;
 	}
 	
 	public virtual void TimeMeter() {

@@ -567,13 +567,11 @@ public class Weapon1 : MonoBehaviour
 			{
 				CancelInvoke("ZeppelinHealing");
 				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
-				float shiftedX = hit.point.x + 1f;
 				Vector3 shiftedPoint = hit.point;
-				shiftedPoint.x = shiftedX;
+				shiftedPoint.x = hit.point.x + 1f;
 				hit.point = shiftedPoint;
-				float loweredY = hit.point.y - 0.5f;
 				Vector3 loweredPoint = hit.point;
-				loweredPoint.y = loweredY;
+				loweredPoint.y = hit.point.y - 0.5f;
 				hit.point = loweredPoint;
 				Object.Instantiate(explosion, hit.point, Quaternion.identity);
 				EnemyZeppelinResetHealth();
@@ -592,13 +590,11 @@ public class Weapon1 : MonoBehaviour
 			if (!(enemyTruckHealth > 0f))
 			{
 				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
-				float shiftedX = hit.point.x + 1f;
 				Vector3 shiftedPoint = hit.point;
-				shiftedPoint.x = shiftedX;
+				shiftedPoint.x = hit.point.x + 1f;
 				hit.point = shiftedPoint;
-				float loweredY = hit.point.y - 0.5f;
 				Vector3 loweredPoint = hit.point;
-				loweredPoint.y = loweredY;
+				loweredPoint.y = hit.point.y - 0.5f;
 				hit.point = loweredPoint;
 				Object.Instantiate(explosion, hit.point, Quaternion.identity);
 				EnemyTruckResetHealth();
@@ -610,9 +606,8 @@ public class Weapon1 : MonoBehaviour
 			}
 			if (hit.transform.name == "EnemyWhiteTruck")
 			{
-				float shiftedX = hit.point.x + 0.5f;
 				Vector3 shiftedPoint = hit.point;
-				shiftedPoint.x = shiftedX;
+				shiftedPoint.x = hit.point.x + 0.5f;
 				hit.point = shiftedPoint;
 				((Transform)impactFlare.GetComponent(typeof(Transform))).position = hit.point;
 				((Animation)impactFlare.GetComponent(typeof(Animation))).Play();
@@ -622,13 +617,11 @@ public class Weapon1 : MonoBehaviour
 			if (!(enemyWhiteTruckHealth > 0f))
 			{
 				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
-				float shiftedX = hit.point.x + 1f;
 				Vector3 shiftedPoint = hit.point;
-				shiftedPoint.x = shiftedX;
+				shiftedPoint.x = hit.point.x + 1f;
 				hit.point = shiftedPoint;
-				float loweredY = hit.point.y - 0.5f;
 				Vector3 loweredPoint = hit.point;
-				loweredPoint.y = loweredY;
+				loweredPoint.y = hit.point.y - 0.5f;
 				hit.point = loweredPoint;
 				Object.Instantiate(explosion, hit.point, Quaternion.identity);
 				EnemyWhiteTruckResetHealth();
@@ -648,13 +641,11 @@ public class Weapon1 : MonoBehaviour
 			if (!(enemyFlakCannonHealth > 0f))
 			{
 				((CrosshairTrackerScript)CrosshairTracker.GetComponent(typeof(CrosshairTrackerScript))).Destroy();
-				float shiftedX = hit.point.x + 0.2f;
 				Vector3 shiftedPoint = hit.point;
-				shiftedPoint.x = shiftedX;
+				shiftedPoint.x = hit.point.x + 0.2f;
 				hit.point = shiftedPoint;
-				float loweredY = hit.point.y - 0.5f;
 				Vector3 loweredPoint = hit.point;
-				loweredPoint.y = loweredY;
+				loweredPoint.y = hit.point.y - 0.5f;
 				hit.point = loweredPoint;
 				Transform explosionTransform = (Transform)Object.Instantiate(explosion.transform, hit.point, Quaternion.identity);
 				explosionTransform.parent = (Transform)EnemyFlakCannonBase.GetComponent(typeof(Transform));

@@ -94,10 +94,9 @@ public class enemyZeppelinScript : MonoBehaviour
     public virtual void AngleUp()
     {
         ZRotation += 0.1f;
-        float zOriginalRotation = ZRotation;
         Quaternion effectiveZRotationTarget = transform.rotation;
         Vector3 euler = effectiveZRotationTarget.eulerAngles;
-        euler.z = zOriginalRotation;
+        euler.z = ZRotation;
         effectiveZRotationTarget.eulerAngles = euler;
         transform.rotation = effectiveZRotationTarget;
 
@@ -113,10 +112,9 @@ public class enemyZeppelinScript : MonoBehaviour
     public virtual void AngleTop()
     {
         ZRotation -= 0.1f;
-        float zOriginalRotation = ZRotation;
         Quaternion effectiveZRotationTarget = transform.rotation;
         Vector3 euler = effectiveZRotationTarget.eulerAngles;
-        euler.z = zOriginalRotation;
+        euler.z = ZRotation;
         effectiveZRotationTarget.eulerAngles = euler;
         transform.rotation = effectiveZRotationTarget;
 
@@ -132,10 +130,9 @@ public class enemyZeppelinScript : MonoBehaviour
     public virtual void AngleDown()
     {
         ZRotation -= 0.1f;
-        float zOriginalRotation = ZRotation;
         Quaternion effectiveZRotationTarget = transform.rotation;
         Vector3 euler = effectiveZRotationTarget.eulerAngles;
-        euler.z = zOriginalRotation;
+        euler.z = ZRotation;
         effectiveZRotationTarget.eulerAngles = euler;
         transform.rotation = effectiveZRotationTarget;
 
@@ -151,10 +148,9 @@ public class enemyZeppelinScript : MonoBehaviour
     public virtual void AngleBottom()
     {
         ZRotation += 0.1f;
-        float zOriginalRotation = ZRotation;
         Quaternion effectiveZRotationTarget = transform.rotation;
         Vector3 euler = effectiveZRotationTarget.eulerAngles;
-        euler.z = zOriginalRotation;
+        euler.z = ZRotation;
         effectiveZRotationTarget.eulerAngles = euler;
         transform.rotation = effectiveZRotationTarget;
 
@@ -187,8 +183,8 @@ public class enemyZeppelinScript : MonoBehaviour
         BoxCollider[] notAllColliders = gameObject.GetComponents<BoxCollider>();
         for (int i = 0; i < notAllColliders.Length; i++)
         {
-            var ua = notAllColliders[i];
-            ua.enabled = false;
+            var boxCollider = notAllColliders[i];
+            boxCollider.enabled = false;
         }
     }
 
@@ -232,23 +228,20 @@ public class enemyZeppelinScript : MonoBehaviour
         ((EnemyZeppelinRocketBaseScript)ZeppelinRocketBase.GetComponent(typeof(EnemyZeppelinRocketBaseScript))).EnemyZeppelinRocketBaseStart();
         ((EnemyZeppelinRocketHolderScript)ZeppelinRocketHolder.GetComponent(typeof(EnemyZeppelinRocketHolderScript))).EnemyZeppelinRocketHolderStart();
 
-        int effectiveZRotationTarget = 0;
         ZRotation = 0;
         Quaternion transRot = transform.rotation;
         Vector3 euler = transRot.eulerAngles;
-        euler.z = effectiveZRotationTarget;
+        euler.z = 0;
         transRot.eulerAngles = euler;
         transform.rotation = transRot;
-        int februaryRotation = 0;
         Quaternion TempRotation = transform.rotation;
         Vector3 euler1 = TempRotation.eulerAngles;
-        euler1.y = februaryRotation;
+        euler1.y = 0;
         TempRotation.eulerAngles = euler1;
         transform.rotation = TempRotation;
-        int aprilRotation = 0;
         Quaternion currentRotation = transform.rotation;
         Vector3 euler2 = currentRotation.eulerAngles;
-        euler2.x = aprilRotation;
+        euler2.x = 0;
         currentRotation.eulerAngles = euler2;
         transform.rotation = currentRotation;
         float cameraPositionx = Kamera.transform.position.x + 15;
@@ -259,8 +252,8 @@ public class enemyZeppelinScript : MonoBehaviour
         BoxCollider[] notAllColliders = gameObject.GetComponents<BoxCollider>();
         for (int i = 0; i < notAllColliders.Length; i++)
         {
-            var ua = notAllColliders[i];
-            ua.enabled = true;
+            var boxCollider = notAllColliders[i];
+            boxCollider.enabled = true;
         }
     }
 
@@ -308,8 +301,8 @@ public class enemyZeppelinScript : MonoBehaviour
         BoxCollider[] notAllColliders = gameObject.GetComponents<BoxCollider>();
         for (int i = 0; i < notAllColliders.Length; i++)
         {
-            var ua = notAllColliders[i];
-            ua.enabled = false;
+            var boxCollider = notAllColliders[i];
+            boxCollider.enabled = false;
         }
     }
 
@@ -330,23 +323,20 @@ public class enemyZeppelinScript : MonoBehaviour
         Fire1Anim.GetComponent<ParticleEmitter>().ClearParticles();
         Fire2Anim.GetComponent<ParticleEmitter>().ClearParticles();
 
-        int effectiveZRotationTarget = 0;
         ZRotation = 0;
         Quaternion transRot = transform.rotation;
         Vector3 euler = transRot.eulerAngles;
-        euler.z = effectiveZRotationTarget;
+        euler.z = 0;
         transRot.eulerAngles = euler;
         transform.rotation = transRot;
-        int februaryRotation = 0;
         Quaternion TempRotation = transform.rotation;
         Vector3 euler1 = TempRotation.eulerAngles;
-        euler1.y = februaryRotation;
+        euler1.y = 0;
         TempRotation.eulerAngles = euler1;
         transform.rotation = TempRotation;
-        int aprilRotation = 0;
         Quaternion currentRotation = transform.rotation;
         Vector3 euler2 = currentRotation.eulerAngles;
-        euler2.x = aprilRotation;
+        euler2.x = 0;
         currentRotation.eulerAngles = euler2;
         transform.rotation = currentRotation;
         int y = Random.Range(25, 30);
@@ -355,8 +345,8 @@ public class enemyZeppelinScript : MonoBehaviour
         BoxCollider[] notAllColliders = gameObject.GetComponents<BoxCollider>();
         for (int i = 0; i < notAllColliders.Length; i++)
         {
-            var ua = notAllColliders[i];
-            ua.enabled = true;
+            var boxCollider = notAllColliders[i];
+            boxCollider.enabled = true;
         }
     }
 
