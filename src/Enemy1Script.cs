@@ -304,8 +304,6 @@ public class Enemy1Script : MonoBehaviour
 		InvokeRepeating("LocationEnemyPlane", 1f, 0.5f);
 		stopMoving = 0;
 
-		Transform plane = Letalo.transform;
-
 		((EnemyPlaneDirectionScript)EnemyDirection.GetComponent(typeof(EnemyPlaneDirectionScript))).Restart();
 		
 		fire1.particleEmitter.emit = false;

@@ -424,8 +424,7 @@ public void FixedUpdate () {
 		if (positionZCloudSwitch == 0 && a != 2){
 		GameObject instantiatedPrefab = (GameObject)Instantiate(cloudPrefab, new Vector3(positionXCloud, positionYCloud, positionZCloud), Quaternion.identity);
 		
-		Vector3 eulers = instantiatedPrefab.gameObject.transform.rotation.eulerAngles;
-		eulers = new Vector3(0, CloudRotationY, CloudRotationZ);
+		Vector3 eulers = new Vector3(0, CloudRotationY, CloudRotationZ);
 		instantiatedPrefab.gameObject.transform.rotation = Quaternion.Euler(eulers);
 		
 		Vector3 cloudScale = instantiatedPrefab.gameObject.transform.localScale;
@@ -439,8 +438,7 @@ public void FixedUpdate () {
 		if (positionZCloudSwitch == 1 && a != 2){
 		GameObject instantiatedPrefab1 = (GameObject)Instantiate(cloudPrefab1, new Vector3(positionXCloud, positionYCloud, positionZCloud), Quaternion.identity);
 		(instantiatedPrefab1.GetComponent(typeof(CloudScript)) as CloudScript).Transparent(Alpha);
-		Vector3 eulers1 = instantiatedPrefab1.gameObject.transform.rotation.eulerAngles;
-		eulers1 = new Vector3(0, CloudRotationY, CloudRotationZ);
+		Vector3 eulers1 = new Vector3(0, CloudRotationY, CloudRotationZ);
 		instantiatedPrefab1.gameObject.transform.rotation = Quaternion.Euler(eulers1);
 		
 		Vector3 cloudScale = instantiatedPrefab1.gameObject.transform.localScale;

@@ -98,7 +98,6 @@ float launchSpeed=-3;
 		Vector3 aimPoint = new Vector3(rocketPosition.x+10, (pointerPosition.y-rocketPosition.y)*10/(pointerPosition.x-rocketPosition.x)+rocketPosition.y, 11);
 		direction=aimPoint-transform.position;
 	
-		Transform explosionTransform;
 		Vector3 position = transform.position;
 		position.z = 11;
 		transform.position = position;
@@ -109,7 +108,7 @@ float launchSpeed=-3;
 		if (transform.position.y<=0.9f){
 			PogonDim1.particleEmitter.emit=false;
 			renderer.enabled=false;
-			explosionTransform = (Transform)Instantiate(explosion, transform.position, Quaternion.identity);
+			Transform explosionTransform = (Transform)Instantiate(explosion, transform.position, Quaternion.identity);
 			RocketExplosionScript explosionScript = (RocketExplosionScript)explosionTransform.GetComponent(typeof(RocketExplosionScript));
       			explosionScript.GrassHit(); 
 			a=0;
@@ -277,7 +276,7 @@ float launchSpeed=-3;
 				hit.point = p;
 
 
-				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
@@ -301,7 +300,7 @@ float launchSpeed=-3;
 				hit.point = p;
 
 
-				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
@@ -325,7 +324,7 @@ float launchSpeed=-3;
 				hit.point = p;
 
 
-				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
@@ -349,7 +348,7 @@ float launchSpeed=-3;
 				hit.point = p;
 
 
-				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
@@ -373,7 +372,7 @@ float launchSpeed=-3;
 				hit.point = p;
 
 
-				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
@@ -396,7 +395,7 @@ float launchSpeed=-3;
 				hit.point = p;
 
 
-				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
@@ -420,7 +419,7 @@ float launchSpeed=-3;
 				hit.point = p;
 
 
-				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
@@ -445,7 +444,7 @@ float launchSpeed=-3;
 				hit.point = p;
 
 
-				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
@@ -479,7 +478,7 @@ float launchSpeed=-3;
 				hit.point = p;
 
 
-				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;
@@ -513,7 +512,7 @@ float launchSpeed=-3;
 				hit.point = p;
 
 
-				Transform explosionTransform = (Transform)Instantiate(explosion, hit.point, Quaternion.identity);
+				Instantiate(explosion, hit.point, Quaternion.identity);
 				d=1;
 				e=1;
 				a=0;

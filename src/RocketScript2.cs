@@ -84,7 +84,6 @@ public class RocketScript2 : MonoBehaviour
         
         var aimPoint = new Vector3(rocketPosition.x+10, (pointerPosition.y-rocketPosition.y)*10/(pointerPosition.x-rocketPosition.x)+rocketPosition.y, 11);
         direction = aimPoint - transform.position;
-        Transform explosionTransform;
         var pos = transform.position;
         pos.z = 11;
         transform.position = pos;
@@ -94,7 +93,7 @@ public class RocketScript2 : MonoBehaviour
         {
             PogonDim2.GetComponent<ParticleEmitter>().emit = false;
             GetComponent<Renderer>().enabled = false;
-            explosionTransform = (Transform) Instantiate(explosion.gameObject.transform, transform.position, Quaternion.identity);
+            var explosionTransform = (Transform) Instantiate(explosion.gameObject.transform, transform.position, Quaternion.identity);
             explosionTransform.GetComponent<RocketExplosionScript>().GrassHit();
             a = 0;
             b = 1;

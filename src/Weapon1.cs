@@ -405,7 +405,7 @@ public class Weapon1 : MonoBehaviour
 		((PlayerStatsScript)PlayerStats.GetComponent(typeof(PlayerStatsScript))).GunFired();
 		Invoke("KillLine", 0.05f);
 		MachineGunAudio.Play();
-		RaycastHit hit = default(RaycastHit);
+		RaycastHit hit;
 		if (Physics.Raycast(OriginTransform, SmerStrela, out hit))
 		{
 			ShotSwitch++;
