@@ -81,9 +81,9 @@ public class PlayerStatsScript : MonoBehaviour
 		FuelConsumption = 0.05f;
 		CancelInvoke("FuelConsume");
 		InvokeRepeating("FuelConsume", 1, 0.1f);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).GunTempAmount(GunTemp);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).GunTempAmount(GunTemp);
 		Health = health / FullHealth * 100;
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(Health);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(Health);
 		OnlyOnce = 0;
 		CanBeShotDown = 0;
 		BombDamage = 100;
@@ -101,8 +101,8 @@ public class PlayerStatsScript : MonoBehaviour
 		bombLeft = BombMax;
 		RocketLeft = rocketLeft / RocketMax * 100;
 		BombLeft = bombLeft / BombMax * 100;
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).RocketAmount(RocketLeft, rocketLeft);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).BombAmount(BombLeft, bombLeft);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).RocketAmount(RocketLeft, rocketLeft);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).BombAmount(BombLeft, bombLeft);
 		return;
 	}
 	
@@ -126,10 +126,10 @@ public class PlayerStatsScript : MonoBehaviour
 		if (GunTemp >= 100)
 		{
 			GunTemp = 100;
-			((PrimaryPointer)primaryPointer.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(PrimaryPointer)))).TooHot();
+			((PrimaryPointer)primaryPointer.GetComponent(typeof(PrimaryPointer))).TooHot();
 			Cooldown = 0.1f + cooldownSet / 10;
 		}
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).GunTempAmount(GunTemp);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).GunTempAmount(GunTemp);
 		return;
 	}
 	
@@ -143,11 +143,11 @@ public class PlayerStatsScript : MonoBehaviour
 	public virtual void CoolingDown()
 	{
 		GunTemp -= Cooldown;
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).GunTempAmount(GunTemp);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).GunTempAmount(GunTemp);
 		if (GunTemp <= 0)
 		{
 			CancelInvoke("CoolingDown");
-			((PrimaryPointer)primaryPointer.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(PrimaryPointer)))).NotTooHot();
+			((PrimaryPointer)primaryPointer.GetComponent(typeof(PrimaryPointer))).NotTooHot();
 			Cooldown = cooldownSet;
 		}
 		return;
@@ -164,14 +164,14 @@ public class PlayerStatsScript : MonoBehaviour
 	{
 		rocketLeft -= 1;
 		RocketLeft = rocketLeft / RocketMax * 100;
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).RocketAmount(RocketLeft, rocketLeft);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).RocketAmount(RocketLeft, rocketLeft);
 		if (rocketLeft <= 0)
 		{
-			((PrimaryPointer)primaryPointer.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(PrimaryPointer)))).OutOfRocket();
+			((PrimaryPointer)primaryPointer.GetComponent(typeof(PrimaryPointer))).OutOfRocket();
 		}
 		if (rocketLeft == 1)
 		{
-			((PrimaryPointer)primaryPointer.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(PrimaryPointer)))).LastRocket();
+			((PrimaryPointer)primaryPointer.GetComponent(typeof(PrimaryPointer))).LastRocket();
 		}
 		return;
 	}
@@ -187,10 +187,10 @@ public class PlayerStatsScript : MonoBehaviour
 	{
 		bombLeft -= 1;
 		BombLeft = bombLeft / BombMax * 100;
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).BombAmount(BombLeft, bombLeft);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).BombAmount(BombLeft, bombLeft);
 		if (BombLeft <= 0)
 		{
-			((PrimaryPointer)primaryPointer.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(PrimaryPointer)))).OutOfBomb();
+			((PrimaryPointer)primaryPointer.GetComponent(typeof(PrimaryPointer))).OutOfBomb();
 		}
 		return;
 	}
@@ -215,12 +215,12 @@ public class PlayerStatsScript : MonoBehaviour
 		fuel -= FuelConsumption;
 		if (fuel < 0)
 		{
-			((OutOfFuelPointerScript)OutOfFuelPointer.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(OutOfFuelPointerScript)))).OutOfFuel();
+			((OutOfFuelPointerScript)OutOfFuelPointer.GetComponent(typeof(OutOfFuelPointerScript))).OutOfFuel();
 			fuel = 0;
 			CancelInvoke("FuelConsume");
 		}
 		float fuelPercent =  (fuel / FullFuel * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).FuelAmount(fuelPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).FuelAmount(fuelPercent);
 		if (  (  (LowFuel == 0) && (fuelPercent <= 5) )  && (SafetyCheck == 1) )
 		{
 			LowFuelAudioSource.Play();
@@ -239,7 +239,7 @@ public class PlayerStatsScript : MonoBehaviour
 			health = 0;
 		}
 		float healthPercent =  (health / FullHealth * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		return;
 	}
 	
@@ -252,7 +252,7 @@ public class PlayerStatsScript : MonoBehaviour
 			health = 0;
 		}
 		float healthPercent =  (health / FullHealth * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		return;
 	}
 	
@@ -265,7 +265,7 @@ public class PlayerStatsScript : MonoBehaviour
 			health = 0;
 		}
 		float healthPercent =  (health / FullHealth * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		return;
 	}
 	
@@ -287,7 +287,7 @@ public class PlayerStatsScript : MonoBehaviour
 				health = 0;
 			}
 			float healthPercent =  (health / FullHealth * 100);
-			((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+			((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		}
 		return;
 	}
@@ -304,7 +304,7 @@ public class PlayerStatsScript : MonoBehaviour
 				health = 0;
 			}
 			float healthPercent =  (health / FullHealth * 100);
-			((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+			((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		}
 		return;
 	}
@@ -318,7 +318,7 @@ public class PlayerStatsScript : MonoBehaviour
 			health = 0;
 		}
 		float healthPercent =  (health / FullHealth * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		return;
 	}
 	
@@ -331,7 +331,7 @@ public class PlayerStatsScript : MonoBehaviour
 			health = 0;
 		}
 		float healthPercent =  (health / FullHealth * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		return;
 	}
 	
@@ -344,7 +344,7 @@ public class PlayerStatsScript : MonoBehaviour
 			health = 0;
 		}
 		float healthPercent =  (health / FullHealth * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		return;
 	}
 	
@@ -357,7 +357,7 @@ public class PlayerStatsScript : MonoBehaviour
 			health = 0;
 		}
 		float healthPercent =  (health / FullHealth * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		return;
 	}
 	
@@ -370,7 +370,7 @@ public class PlayerStatsScript : MonoBehaviour
 			health = 0;
 		}
 		float healthPercent =  (health / FullHealth * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		return;
 	}
 	
@@ -386,7 +386,7 @@ public class PlayerStatsScript : MonoBehaviour
 				health = 0;
 			}
 			float healthPercent =  (health / FullHealth * 100);
-			((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+			((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		}
 		return;
 	}
@@ -400,7 +400,7 @@ public class PlayerStatsScript : MonoBehaviour
 			health = 0;
 		}
 		float healthPercent =  (health / FullHealth * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		return;
 	}
 	
@@ -413,7 +413,7 @@ public class PlayerStatsScript : MonoBehaviour
 			health = 0;
 		}
 		float healthPercent =  (health / FullHealth * 100);
-		((IndicatorScript)indicators.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(IndicatorScript)))).HealthAmount(healthPercent);
+		((IndicatorScript)indicators.GetComponent(typeof(IndicatorScript))).HealthAmount(healthPercent);
 		return;
 	}
 	
@@ -422,12 +422,12 @@ public class PlayerStatsScript : MonoBehaviour
 		if (CanBeShotDown == 0)
 		{
 			UnityEngine.Object.Instantiate(explosion, Letalo.transform.position, Quaternion.identity);
-			((OutOfFuelPointerScript)OutOfFuelPointer.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(OutOfFuelPointerScript)))).ShotDown();
-			((SecondaryPointerScript)SecondaryPointer.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(SecondaryPointerScript)))).RemoveGameBehaviour();
-			((CanvasControlScript)CanvasControl.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(CanvasControlScript)))).CanvasGameplayDisabled();
-			((PrimaryPointer)primaryPointer.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(PrimaryPointer)))).StopShooting();
+			((OutOfFuelPointerScript)OutOfFuelPointer.GetComponent(typeof(OutOfFuelPointerScript))).ShotDown();
+			((SecondaryPointerScript)SecondaryPointer.GetComponent(typeof(SecondaryPointerScript))).RemoveGameBehaviour();
+			((CanvasControlScript)CanvasControl.GetComponent(typeof(CanvasControlScript))).CanvasGameplayDisabled();
+			((PrimaryPointer)primaryPointer.GetComponent(typeof(PrimaryPointer))).StopShooting();
 			CanBeShotDown = 1;
-			((MainCameraScript)MainCamera.GetComponent(Boo.Lang.Runtime.RuntimeServices.GetTypeObject(typeof(MainCameraScript)))).ViewChange();
+			((MainCameraScript)MainCamera.GetComponent(typeof(MainCameraScript))).ViewChange();
 			CancelInvoke("FuelConsume");
 		}
 		return;

@@ -11,7 +11,6 @@ namespace Boo.Lang.Runtime
         public static string op_Addition(object lhs, string rhs) { return Text(lhs) + rhs; }
         public static string op_Addition(string lhs, object rhs) { return lhs + Text(rhs); }
         public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
-        public static Type GetTypeObject(Type type) { return type; }
         static string Text(object v) { return v == null ? "" : Convert.ToString(v, CultureInfo.InvariantCulture); }
     }
 }
